@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using WinCtls;
 using DevOpt;
-using FirmwareUpdate;
 
 namespace AppClient
 {
@@ -1746,9 +1745,9 @@ namespace AppClient
                     var fm = con as Form;
                     fm.Text = dr[txt].ToString();
                 }
-                else if (con is MyImageButton)
+                else if (con is SelectButton)
                 {
-                    var mib = con as MyImageButton;
+                    var mib = con as SelectButton;
                     mib.Text = dr[txt].ToString();
                     mib.ToolTipText = dr[tooltp].ToString();
                 }

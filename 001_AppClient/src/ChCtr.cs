@@ -11,7 +11,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using WinCtls;
-using JdUi;
 
 namespace AppClient
 {
@@ -29,7 +28,7 @@ namespace AppClient
         WinCtls.MyBaseButton btn_OutText;
         WinCtls.MyBaseButton btn_Text;
         SelectButton _btn = null;
-        MyImageButton lbl_Power = null;
+        SelectButton lbl_Power = null;
         byte _mute = 0; bool _actived = false;
         bool _linked = false;
         private System.ComponentModel.IContainer components = null;
@@ -54,7 +53,7 @@ namespace AppClient
             _btn.Click += new EventHandler(btn_Mute_Click);
             btn_Text.Controls.Add(_btn);
 
-            lbl_Power = new MyImageButton();
+            lbl_Power = new SelectButton();
             lbl_Power.Size = new Size(32, 14);
             lbl_Power.Font = new Font("Calibri", 7.5F);
             lbl_Power.Top = btn_Text.Height - lbl_Power.Height;

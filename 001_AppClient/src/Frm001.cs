@@ -40,7 +40,7 @@ namespace AppClient
         }
 
         /// <summary>
-        /// Holds the pending packets of a batch operation. They are built with write: false and
+        /// Holds the pending packets of a batch operation. They are built with send: false and
         /// released one at a time by DataReceived after each device reply, so the queue count is
         /// also the progress total.
         /// </summary>
@@ -450,7 +450,7 @@ namespace AppClient
             byte[] write = null;
             #region
             // Bridging copies the even channel's settings to the odd one. It queues five packets
-            // built with write: false: high-pass, low-pass, gain, mix and multi-band EQ.
+            // built with send: false: high-pass, low-pass, gain, mix and multi-band EQ.
             if (brg == 1)//桥接
 
             {
@@ -462,11 +462,11 @@ namespace AppClient
                 //高通
                 byte ich = byte.Parse(chn1.Replace("Out", ""));
                 DevOpt.CSysMess.Dm.HpList[chn1] = DevOpt.CSysMess.Dm.HpList[chn0].Copy();
-                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[chn1], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 //低通
                 DevOpt.CSysMess.Dm.LpList[chn1] = DevOpt.CSysMess.Dm.LpList[chn0].Copy();
-                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[chn1], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 //增益
                 DevOpt.CSysMess.Dm.ChGainList[chn1].Gain = DevOpt.CSysMess.Dm.ChGainList[chn0].Gain;
@@ -474,14 +474,14 @@ namespace AppClient
                 // The odd channel gets the opposite phase of the even one; gain and mute are
                 // copied unchanged.
                 DevOpt.CSysMess.Dm.ChGainList[chn1].Phase = DevOpt.CSysMess.Dm.ChGainList[chn0].Phase == 0 ? (byte)1 : (byte)0;
-                DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 //混音
                 foreach (string ich01 in DevOpt.CSysMess.Dm.MixList[chn0].Keys.ToArray())
                 {
                     DevOpt.CSysMess.Dm.MixList[chn1][ich01].Gain = DevOpt.CSysMess.Dm.MixList[chn0][ich01].Gain;
                 }
-                DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[chn1], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 //多段均衡
                 for (int i = 0; i < DevOpt.CSysMess.Dm.EqList[chn1].Keys.Count; i++)
@@ -489,7 +489,7 @@ namespace AppClient
                     if (DevOpt.CSysMess.Dm.EqList[chn1].Keys.Count <= i) continue;
                     DevOpt.CSysMess.Dm.EqList[chn1][i] = DevOpt.CSysMess.Dm.EqList[chn0][i].Copy();
                 }
-                DevOpt.AmFunBuild.ChEqMultiSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.EqList[chn1], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChEqMultiSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.EqList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
 
                 DevOpt.CSysMess.Dm.BridStateList[btn.Name] = brg;
@@ -510,12 +510,12 @@ namespace AppClient
             else
             {//单声道
                 // Unbridging re-enables the odd channel and resets its phase to 0. Its gain packet
-                // is built with write: true rather than queued.
+                // is built with send: true rather than queued.
                 ctrout.Enabled = true;
                 DevOpt.CSysMess.Dm.BridStateList[btn.Name] = brg;
                 DevOpt.CSysMess.Dm.ChGainList[chn1].Phase = 0;
                 byte ich = byte.Parse(chn1.Replace("Out", ""));
-                DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], write: true, writebyte: ref write);
+                DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], send: true, data: ref write);
             }
             // The whole BridStateList is passed to BrgSet after either branch.
             DevOpt.AmFunBuild.BrgSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.BridStateList, true, ref write);
@@ -537,7 +537,7 @@ namespace AppClient
             DevOpt.CSysMess.Dm.ChGainList[ctr.Name].Mute = DevOpt.CSysMess.Dm.ChGainList[ctr.Name].Mute == 0 ? (byte)1 : (byte)0;
             byte[] write = null;
             byte ich = byte.Parse(ctr.Name.Replace("Out", ""));
-            DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, 0, ich, DevOpt.CSysMess.Dm.ChGainList[ctr.Name], write: true, writebyte: ref write);
+            DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, 0, ich, DevOpt.CSysMess.Dm.ChGainList[ctr.Name], send: true, data: ref write);
 
             // When an even channel is bridged to the next one (state 1), its new mute is copied to
             // the odd partner in the model and on the partner's control, and the partner's gain
@@ -552,7 +552,7 @@ namespace AppClient
                 {
                     DevOpt.CSysMess.Dm.ChGainList[chn1].Mute = DevOpt.CSysMess.Dm.ChGainList[ctr.Name].Mute;
                     ich = byte.Parse(chn1.Replace("Out", ""));
-                    DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, 0, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], write: true, writebyte: ref write);
+                    DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, 0, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], send: true, data: ref write);
                     ChCtr ctr1 = pnl_Ch.Controls[chn1] as ChCtr;
                     ctr1.Mute = DevOpt.CSysMess.Dm.ChGainList[chn1].Mute;
                 }
@@ -725,12 +725,12 @@ namespace AppClient
             }
             byte[] write = null;
             byte ich = byte.Parse(ctr.Name.Replace("Out", ""));
-            // High-pass, low-pass and mode packets are built with write: true. The packet from
+            // High-pass, low-pass and mode packets are built with send: true. The packet from
             // AppCommon.SetMixDefault is placed directly in the USB send queue, and only while the
             // device is online.
-            DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[ctr.Name], write: true, writebyte: ref write);
-            DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[ctr.Name], write: true, writebyte: ref write);
-            DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[ctr.Name], write: true, writebyte: ref write);
+            DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[ctr.Name], send: true, data: ref write);
+            DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[ctr.Name], send: true, data: ref write);
+            DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[ctr.Name], send: true, data: ref write);
             write = AppCommon.SetMixDefault(ctr.Name, 0);
             if (DevOpt.CSysMess.Dm.Online) DevOpt.UsbDataSend.DataList.Enqueue(write);
             Frm003 frm = AppCommon.OpenForm["Frm003"] as Frm003;
@@ -753,7 +753,7 @@ namespace AppClient
         /// <summary>
         /// The OFF item sets the channel's role to 0/0/0 and bypasses both filters at 20 and 20000.
         /// It also zeroes every mix gain, builds mix, high-pass, low-pass and mode packets with
-        /// write: true, and removes the control's link mark.
+        /// send: true, and removes the control's link mark.
         /// </summary>
         private void ts_0_Click(object sender, EventArgs e)
         {
@@ -782,10 +782,10 @@ namespace AppClient
 	        {
                 DevOpt.CSysMess.Dm.MixList[ctr.Name][key].Gain = 0;
 	    	}
-            DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[ctr.Name], write: true, writebyte: ref write);
-            DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[ctr.Name], write: true, writebyte: ref write);
-            DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[ctr.Name], write: true, writebyte: ref write);
-            DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[ctr.Name], write: true, writebyte: ref write);
+            DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[ctr.Name], send: true, data: ref write);
+            DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[ctr.Name], send: true, data: ref write);
+            DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[ctr.Name], send: true, data: ref write);
+            DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[ctr.Name], send: true, data: ref write);
             Frm003 frm = AppCommon.OpenForm["Frm003"] as Frm003;
             frm.Chn = ctr.Name;
             frm.RefreshForm();
@@ -1110,15 +1110,15 @@ namespace AppClient
                 DevOpt.CSysMess.Dm.LpList[outch].Bypass = Convert.ToByte(lbp[i]);
                 DevOpt.CSysMess.Dm.LpList[outch].Fc = Convert.ToUInt16(lfc[i]);
 
-                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
-                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
 
                 DevOpt.CSysMess.Dm.OutModeList[outch].Site = Convert.ToByte(site[i]);
                 DevOpt.CSysMess.Dm.OutModeList[outch].Side = Convert.ToByte(side[i]);
                 DevOpt.CSysMess.Dm.OutModeList[outch].Spk = Convert.ToByte(spk[i]);
-                DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
 
                 write = AppCommon.SetMixDefault(outch, 0);
@@ -1167,11 +1167,11 @@ namespace AppClient
                 {
                     DevOpt.CSysMess.Dm.MixList[outch][key].Gain = 0;
                 }
-                DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
-                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChHpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.HpList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
-                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 DevOpt.CSysMess.Dm.OutModeList[outch].Site = (byte)0;
                 DevOpt.CSysMess.Dm.OutModeList[outch].Side = (byte)0;
@@ -1181,7 +1181,7 @@ namespace AppClient
                 drow[0]["Side"] = 0;
                 drow[0]["Spk"] = 0;
                 drow[0]["text"] = AppCommon.SetOutName(0, 0, 0);
-                DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[outch], write: false, writebyte: ref write);
+                DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 i++;
             }

@@ -11,7 +11,6 @@
 using System;
 using System.Windows.Forms;
 using DevOpt;
-using AppFunDev;
 using AppClient;
 using System.Collections.Generic;
 using WinCtls;

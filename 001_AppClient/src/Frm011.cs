@@ -7,9 +7,7 @@
  * each request to the reply that follows it.
  */
 using DevOpt;
-using FirmwareUpdate;
 using WinCtls;
-using JdUi;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
