@@ -440,9 +440,9 @@ namespace AppClient
                 AmFunBuild.SensitivityMultiGet(CSysMess.Dm.DevInfo.ProId, (byte)CSysMess.Dm.SensitivityList.Keys.Count, false, ref dat);
                 datQueue.Enqueue(dat);
             }
-            if (CSysMess.Dm.SensitivityList.Count > 0)
+            if (CSysMess.Dm.PhaseAngList.Count > 0)
             {
-                AmFunBuild.SensitivityMultiGet(CSysMess.Dm.DevInfo.ProId, (byte)CSysMess.Dm.SensitivityList.Keys.Count, false, ref dat);
+                AmFunBuild.PhaseAngMultiGet(CSysMess.Dm.DevInfo.ProId, pindex, (byte)CSysMess.Dm.PhaseAngList.Keys.Count, false, ref dat);
                 datQueue.Enqueue(dat);
             }
 

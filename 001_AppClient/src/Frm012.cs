@@ -340,7 +340,7 @@ namespace AppClient
             // Nothing is recomputed while minimized.
             if (this.WindowState == FormWindowState.Minimized) return;
 
-            pnl.Width = _maxht;
+            pnl.Height = _maxht;
             AppCommon.SetControls(AppCommon.NewX, AppCommon.NewY, pnl);
             // sval and pnl.Top are reset before uiBar.Value, so a ValueChanged raised by setting
             // Value to 0 sees a zero delta and does not move the panel again.

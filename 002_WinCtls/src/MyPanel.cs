@@ -63,7 +63,8 @@ namespace WinCtls
             SunkenRaised,
             Sunken,
             None,
-            ColorRaised
+            ColorRaised,
+            Etched
         }
         #endregion
 
@@ -408,6 +409,12 @@ namespace WinCtls
                             e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), Width - (_borderWith + 2), Height - (_borderWith + 2), _borderWith, Height - (_borderWith + 2));
                             e.Graphics.DrawLine(new Pen(SystemColors.ControlLightLight), Width - (_borderWith + 2), Height - (_borderWith + 2), Width - (_borderWith + 2), _borderWith);
                         }
+                        break;
+
+                    // A groove: a dark ring with a light ring one pixel further in.
+                    case BorderMode.Etched:
+                        e.Graphics.DrawRectangle(new Pen(SystemColors.ControlDark), 0, 0, Width - 2, Height - 2);
+                        e.Graphics.DrawRectangle(new Pen(SystemColors.ControlLightLight), 1, 1, Width - 2, Height - 2);
                         break;
                 }
             }
