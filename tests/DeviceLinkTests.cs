@@ -20,7 +20,7 @@ namespace Tests
 
         public DeviceLink() : this(Pid) { }
 
-        public DeviceLink(ushort pid, bool connect = true)
+        internal DeviceLink(ushort pid, bool connect = true)
         {
             string prog = "/tmp/dlt-prog-" + Process.GetCurrentProcess().Id, dev = "/tmp/dlt-dev-" + Process.GetCurrentProcess().Id;
             _socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link={prog} pty,raw,echo=0,link={dev}") { UseShellExecute = false });
