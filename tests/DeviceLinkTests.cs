@@ -39,7 +39,6 @@ namespace Tests
         public void Dispose()
         {
             CSysMess.Port = null;
-            UsbDataSend.Connect();
             foreach (Process p in new[] { _device, _socat })
                 if (!p.HasExited) p.Kill();
         }

@@ -42,21 +42,18 @@ namespace AppClient
             // 
             this.ts_Out.Enabled = false;
             this.ts_Out.Name = "ts_Out";
-            this.ts_Out.Text = "Outputs";
             this.ts_Out.Click += new System.EventHandler(this.ts_Out_Click);
             // 
             // ts_Mix
             // 
             this.ts_Mix.Enabled = false;
             this.ts_Mix.Name = "ts_Mix";
-            this.ts_Mix.Text = "Mixer";
             this.ts_Mix.Click += new System.EventHandler(this.ts_Mix_Click);
             // 
             // ts_Delay
             // 
             this.ts_Delay.Enabled = false;
             this.ts_Delay.Name = "ts_Delay";
-            this.ts_Delay.Text = "Delays";
             this.ts_Delay.Click += new System.EventHandler(this.ts_Delay_Click);
             // 
             // ts_Tools
@@ -68,30 +65,25 @@ namespace AppClient
             this.ts_Clear});
             this.ts_Tools.Enabled = false;
             this.ts_Tools.Name = "ts_Tools";
-            this.ts_Tools.Text = "Tools";
             // 
             // ts_Key
             // 
             this.ts_Key.Name = "ts_Key";
-            this.ts_Key.Text = "Wheel keys";
             this.ts_Key.Click += new System.EventHandler(this.ts_Key_Click);
             // 
             // ts_Sens
             // 
             this.ts_Sens.Name = "ts_Sens";
-            this.ts_Sens.Text = "Input sensitivity";
             this.ts_Sens.Click += new System.EventHandler(this.ts_Sens_Click);
             // 
             // ts_Default
             // 
             this.ts_Default.Name = "ts_Default";
-            this.ts_Default.Text = "Default outputs";
             this.ts_Default.Click += new System.EventHandler(this.ts_Default_Click);
             // 
             // ts_Clear
             // 
             this.ts_Clear.Name = "ts_Clear";
-            this.ts_Clear.Text = "Clear outputs";
             this.ts_Clear.Click += new System.EventHandler(this.ts_Clear_Click);
             // 
             // pnl_Main

@@ -123,6 +123,9 @@ namespace AppClient
             if (CSysMess.Dm == null) return;
             _frm001.RefreshForm();
             ((Frm003)AppCommon.OpenForm["Frm003"]).RefreshForm();
+            ((Frm002)AppCommon.OpenForm["Frm002"]).RefreshForm();
+            Frm004 frm004 = (Frm004)AppCommon.OpenForm["Frm004"];
+            frm004.Chn = frm004.Chn;
             _frm005.RefreshForm();
             _frm012.RefreshForm();
         }

@@ -23,6 +23,20 @@ namespace WinCtls
             Renderer = new MenuRenderer(this);
         }
 
+        private Control _source;
+
+        /// <summary>
+        /// The control the menu was last shown on. Mono's ContextMenuStrip leaves its own
+        /// SourceControl unset when the menu is opened with Show(control, x, y).
+        /// </summary>
+        public new Control SourceControl { get { return base.SourceControl ?? _source; } }
+
+        public new void Show(Control control, int x, int y)
+        {
+            _source = control;
+            base.Show(control, x, y);
+        }
+
         [Category("附加属性")] public RoundStyle RadiusStyle { get; set; } = RoundStyle.All;
         [Category("附加属性")] public RoundStyle ItemRadiusStyle { get; set; } = RoundStyle.All;
         [Category("附加属性")] public RoundStyle TitleRadiusStyle { get; set; } = RoundStyle.All;
@@ -92,7 +106,7 @@ namespace WinCtls
 
             protected override void OnRenderItemText(ToolStripItemTextRenderEventArgs e)
             {
-                e.TextColor = e.Item.Selected ? _m.HoverFore : _m.Fore;
+                e.TextColor = !e.Item.Enabled ? Color.DimGray : e.Item.Selected ? _m.HoverFore : _m.Fore;
                 base.OnRenderItemText(e);
             }
 
