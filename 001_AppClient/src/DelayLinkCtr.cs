@@ -62,7 +62,9 @@ namespace AppClient
             pMenu = new ContextMenuStrip();
             foreach (string s in new string[] { "", "A", "B", "C", "D" })
             {
-                ToolStripItem it = pMenu.Items.Add(s == "" ? "-" : s);
+                // Added as an item: Items.Add("-") would make a separator, leaving no way back to no group.
+                ToolStripItem it = new ToolStripMenuItem(s == "" ? "-" : s);
+                pMenu.Items.Add(it);
                 it.Tag = s;
                 it.Click += delegate (object o, EventArgs e) { SltLetter = (string)((ToolStripItem)o).Tag; };
             }
