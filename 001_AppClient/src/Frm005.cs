@@ -17,6 +17,7 @@ namespace AppClient
         public Frm005()
         {
             FormBorderStyle = FormBorderStyle.None;
+            BackColor = Color.FromArgb(30, 30, 30);
             lbl_Mix = new Label();
             lbl_Mix.AutoSize = true;
             lbl_Mix.BackColor = Color.Transparent;
