@@ -24,15 +24,13 @@ namespace AppClient
             this.MinimizeBox = false;
             this.ShowInTaskbar = false;
 
-            // Asterisk, Exclamation, Question and Hand share their values with Information,
-            // Warning, Question and Error/Stop.
+            // Asterisk and Exclamation share their values with Information and Warning.
             Icon ico = null;
             switch (icon)
             {
                 case MessageBoxIcon.Asterisk: ico = SystemIcons.Asterisk; break;
                 case MessageBoxIcon.Exclamation: ico = SystemIcons.Exclamation; break;
                 case MessageBoxIcon.Question: ico = SystemIcons.Question; break;
-                case MessageBoxIcon.Hand: ico = SystemIcons.Hand; break;
             }
             int left = 16;
             if (ico != null)
@@ -55,11 +53,8 @@ namespace AppClient
             DialogResult[] rs;
             switch (buttons)
             {
-                case MessageBoxButtons.OKCancel: rs = new[] { DialogResult.OK, DialogResult.Cancel }; break;
-                case MessageBoxButtons.AbortRetryIgnore: rs = new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }; break;
                 case MessageBoxButtons.YesNoCancel: rs = new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }; break;
                 case MessageBoxButtons.YesNo: rs = new[] { DialogResult.Yes, DialogResult.No }; break;
-                case MessageBoxButtons.RetryCancel: rs = new[] { DialogResult.Retry, DialogResult.Cancel }; break;
                 default: rs = new[] { DialogResult.OK }; break;
             }
             int top = Math.Max(lbl.Bottom, 52) + 20;
