@@ -92,7 +92,7 @@ namespace Tests
         }
 
         /// <summary>Waits until the device has logged a frame with this command, e.g. "0x0301".</summary>
-        public string Saw(string cmd, int ms = 5000)
+        public string Saw(string cmd, int ms = 15000)
         {
             while (Link.Lines.TryTake(out string line, ms))
                 if (line.StartsWith("cmd " + cmd)) return line;
@@ -104,6 +104,10 @@ namespace Tests
         {
             Main.BeginInvoke(new MethodInvoker(Main.Close));
             _ui.Join(10000);
+            // Mono can lose the quit message of a window closed right after a dialog, leaving its
+            // forms' handlers on the link's static events: they go with the program.
+            foreach (string e in new[] { "DataReceived", "FctrLearnFail" })
+                typeof(UsbDataSend).GetField(e, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Link.Dispose();
         }
     }

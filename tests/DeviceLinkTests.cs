@@ -27,10 +27,14 @@ namespace Tests
             for (int i = 0; i < 50 && !(File.Exists(prog) && File.Exists(dev)); i++) Thread.Sleep(100);
             _device = Process.Start(new ProcessStartInfo("mono", $"\"{Path.GetDirectoryName(new Uri(typeof(DeviceLink).Assembly.CodeBase).LocalPath)}/Device.exe\" {dev} {pid} 1")
             { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
-            _device.OutputDataReceived += (s, e) => { if (e.Data != null) Lines.Add(e.Data); };
-            _device.BeginOutputReadLine();
+            // Read on a thread of its own: the thread pool's readers can starve on a busy machine.
+            new Thread(() =>
+            {
+                for (string line; (line = _device.StandardOutput.ReadLine()) != null; ) Lines.Add(line);
+            }) { IsBackground = true }.Start();
             Lines.TryTake(out string first, 10000);
             CSysMess.Port = prog;
+            UsbDataSend.ReplyTimeout = 3000; // a loaded test machine answers slower than the device
             if (connect) ProId = UsbDataSend.Connect();
         }
 

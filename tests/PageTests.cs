@@ -171,6 +171,7 @@ namespace Tests
             Click(App.Field(f, "btn_Save"));
             Assert.Equal("cmd 0x2601: " + BitConverter.ToString(new byte[16]), _app.Saw("0x2601"));
             _app.Do(f.Close);
+            _app.Wait(() => !f.IsHandleCreated); // the dialog's loop has ended
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace DevOpt
         /// <summary>How long a reply may take (ms); a learn reply waits for the device's learning window.</summary>
         public static int ReplyTimeout = 1000, LearnTimeout = 15000;
 
-        private static Stream _port;
+        private static Stream _port, _reader;
         private static BlockingCollection<byte[]> _replies;
         private static Thread _sender;
 
@@ -41,7 +41,8 @@ namespace DevOpt
         {
             byte[] frame;
             if (_port != null) _port.Close();
-            _port = null;
+            if (_reader != null) _reader.Close();
+            _port = _reader = null;
             while (DataList.TryDequeue(out frame)) { }
             AmFunBuild.SendBroadcast();
             DataList.TryDequeue(out frame);
@@ -49,19 +50,21 @@ namespace DevOpt
                 : CSysMess.SystemSet != null && CSysMess.SystemSet.AutoScanDevice ? SerialPort.GetPortNames() : new string[0];
             foreach (string name in names)
             {
-                Stream port = null;
+                Stream port = null, reader = null;
                 try
                 {
-                    port = Open(name);
+                    port = Open(name, out reader);
                     var replies = new BlockingCollection<byte[]>();
-                    new Thread(() => Receive(port, replies)) { IsBackground = true }.Start();
+                    new Thread(() => Receive(reader, replies)) { IsBackground = true }.Start();
                     byte[] reply = Transfer(port, replies, frame, ReplyTimeout);
                     if (reply == null)
                     {
                         port.Close();
+                        reader.Close();
                         continue;
                     }
                     _port = port;
+                    _reader = reader;
                     _replies = replies;
                     if (_sender == null)
                     {
@@ -73,25 +76,29 @@ namespace DevOpt
                 catch (Exception ex)
                 {
                     if (port != null) port.Close();
+                    if (reader != null) reader.Close();
                     WriteLog.WriteError("Connect " + name, ex);
                 }
             }
             return 0;
         }
 
-        private static Stream Open(string name)
+        /// <summary>Opens the port for writing, and gives the stream its replies are read from.</summary>
+        private static Stream Open(string name, out Stream reader)
         {
             try
             {
                 SerialPort sp = new SerialPort(name, CSysMess.BaudRate > 0 ? CSysMess.BaudRate : 115200);
                 sp.Open();
-                return sp.BaseStream;
+                return reader = sp.BaseStream;
             }
             catch (IOException)
             {
                 // Mono's SerialPort fails on a port without modem lines (a pseudo-terminal such
-                // as the stand-in's): such a port is read and written as a plain file.
-                return new FileStream(name, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                // as the stand-in's): such a port is read and written as a plain file, through
+                // two streams, since one FileStream's buffer is not shared safely by two threads.
+                reader = new FileStream(name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+                return new FileStream(name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             }
         }
 

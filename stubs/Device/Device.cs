@@ -51,7 +51,9 @@ static class Device
                 if (ushort.TryParse(line.Trim(), out code)) keys.Add(code);
             }
         }) { IsBackground = true }.Start();
-        using (var port = new FileStream(args[0], FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1))
+        // Two streams: a FileStream's writes drop what its buffer has read ahead.
+        using (var port = new FileStream(args[0], FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1))
+        using (var output = new FileStream(args[0], FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1))
         {
             Console.WriteLine("device " + proId + " on " + args[0]);
             while (true)
@@ -70,8 +72,8 @@ static class Device
                 f.AddRange(BitConverter.GetBytes((ushort)reply.Length));
                 f.AddRange(reply);
                 f.AddRange(BitConverter.GetBytes((ushort)-reply.Sum(b => b)));
-                port.Write(f.ToArray(), 0, f.Count);
-                port.Flush();
+                output.Write(f.ToArray(), 0, f.Count);
+                output.Flush();
             }
         }
     }
