@@ -3,6 +3,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AppClient;
+using DevOpt;
 using Xunit;
 
 namespace Tests
@@ -100,6 +101,10 @@ namespace Tests
         public void BridgesAndUnbridgesAPair()
         {
             Func<Control> btn = () => F<Panel>("pnl_Ch").Controls["Out4-Out5"];
+            // The strip holds the bridge buttons too; building it again for the same device keeps it.
+            ChCtr ch5 = Ch(5);
+            _app.Do(Page.InitilFrom);
+            Assert.Same(ch5, Ch(5));
             _app.Do(() => App.Click(btn()));
             Assert.Equal(5, Batch(F<ToolStripItem>("ts_bg_1")));
             _app.Saw("0x2A01: 04");
@@ -128,6 +133,9 @@ namespace Tests
         public void ClearsAllOutputs()
         {
             Pick(0, "ts_0_1", "ts_0_1_4");
+            // A clear made offline leaves nothing behind for the next batch.
+            _app.Answer(DialogResult.Yes);
+            _app.Do(() => { CSysMess.Dm.Online = false; App.Click(App.Field(_app.Main, "ts_Clear")); CSysMess.Dm.Online = true; });
             Assert.Equal(32, Batch(App.Field(_app.Main, "ts_Clear")));
             _app.Saw("0x0D03: 05-00-00-00-00");
             _app.Saw("0x0D03: 05-07-00-00-00");

@@ -66,6 +66,10 @@ namespace Tests
                 _app.Main.RefreshForm();
             });
             SpeakControl spk = _app.Get(() => App.Field<Panel>(_f3, "pBox1").Controls.OfType<SpeakControl>().Single(s => s.Used && s.Channel == "Out1"));
+            int pressed = 0;
+            spk.MouseDown += (s, e) => pressed++;
+            _app.Do(() => Raise(App.Field<TextBox>(App.Field(spk, "upText"), "txt"), "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0)));
+            Assert.Equal(1, pressed);
             Click(App.Field(spk, "btn_Spk"));
             Assert.Equal("Out1", _f3.Chn);
             Assert.Equal("Out1", ((Frm001)AppCommon.OpenForm["Frm001"]).Chn);
@@ -120,8 +124,7 @@ namespace Tests
             _app.Do(() => Raise(btn("p_7"), "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
             _app.Answer(DialogResult.Yes);
             _app.Answer(DialogResult.OK);
-            // The designer wires the delete job to the menu's own Click, which a click on its item raises.
-            _app.Do(() => { ContextMenuStrip m = App.Field<ContextMenuStrip>(_f3, "pMenu_Del"); App.Click(m); m.Close(); });
+            _app.Do(() => { ContextMenuStrip m = App.Field<ContextMenuStrip>(_f3, "pMenu_Del"); App.Click(m.Items["ts_Del"]); m.Close(); });
             Assert.Equal("cmd 0x0107: 07", _app.Saw("0x0107"));
             Assert.Equal("6", btn("l_7").Text);
             // Loading slot 3 shows the progress bar, then the start settings; slots 4-6 are then refused.
@@ -222,7 +225,7 @@ namespace Tests
         public void The20OutputDelayPageScrollsDownToItsLastRow()
         {
             _app.Do(() => App.Click(App.Field(_app.Main, "ts_Delay")));
-            object page = App.Field(_app.Main, "_frm012");
+            Frm012 page = App.Field<Frm012>(_app.Main, "_frm012");
             Panel pnl = App.Field<Panel>(page, "pnl");
             UIScrollBar bar = App.Field<UIScrollBar>(page, "uiBar");
             Control view = App.Field<Control>(page, "myPanel1"), last = pnl.Controls["Out19"];
@@ -233,6 +236,10 @@ namespace Tests
                 _app.Do(() => wheel.Invoke(pnl, new object[] { new MouseEventArgs(MouseButtons.None, 0, 5, 5, -120) }));
             Assert.Equal(bar.Maximum, bar.Value);
             Assert.InRange(pnl.Top + last.Bottom, view.Height - 20, view.Height);
+            // An 8-output device after this one gets the page back without scrolling.
+            _app.Do(() => { CSysMess.Dm = AppCommon.InlitDevMess(DeviceLink.Pid); page.InitilFrom(); });
+            Assert.False(bar.Visible);
+            Assert.Equal(view.DisplayRectangle.Height, _app.Get(() => pnl.Height));
         }
     }
 }

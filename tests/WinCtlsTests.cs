@@ -54,6 +54,9 @@ namespace Tests
             Eq eq = new Eq();
             eq.SetEq(3, 0, 1000, 6, 1, 0);
             Near(eq.At(1000, 6), eq.Centre(3));
+            // A band left at its default sits on the line of its own frequency.
+            int last = eq.MainPeqList.Length - 1;
+            Near(eq.At(eq.MainPeqList[last].Fc, 0), eq.Centre(last));
             // 1 kHz and +6 dB are where the grid draws the "1k" line and the "+6" row.
             Near(new PointF(eq.TableLeft + eq.OffsetX * 2 - eq.pStepList[0], eq.TableTop + eq.OffsetY * 4), eq.Centre(3));
         }
@@ -62,6 +65,11 @@ namespace Tests
         public void DraggingABandRaisesPeqMovedWithItsNewFrequencyAndGain()
         {
             Eq eq = new Eq();
+            // A pass handle pressed before any other is selected.
+            RectangleF l = eq.HlpItems[1].Rectangle;
+            PointF lc = new PointF(l.X + l.Width / 2, l.Y + l.Height / 2);
+            eq.Drag(lc, lc);
+            Assert.Equal("L", eq.SelectedHlpItem.HorL);
             eq.SetEq(0, 0, 100, -9, 1, 0);
             EqualizerList.Peq moved = default(EqualizerList.Peq);
             eq.PeqMoved += (s, e) => moved = eq.MainPeqList[0];
@@ -157,7 +165,11 @@ namespace Tests
         {
             using (Frm f = new Frm { Radius = 20, Size = new Size(300, 200) })
             {
+                Panel body = new Panel { Dock = DockStyle.Fill };
+                f.Controls.Add(body);
                 f.Show();
+                // The body sits below the title strip.
+                Assert.Equal(new Point(3, 30), body.Location);
                 f.Size = new Size(320, 220);
                 Assert.False(f.Region.IsVisible(1, 1));
                 Assert.True(f.Region.IsVisible(160, 110));

@@ -1268,13 +1268,15 @@ namespace AppClient
                 // HDR=False treats the first sheet row as ordinary data, so columns get default
                 // names. IMEX=1 reads columns with mixed types as text.
                 string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path + ";Extended Properties='Excel 8.0;HDR=False;IMEX=1'";
-                System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(strCon);
-                myConn.Open();
-                string strCom = "SELECT * FROM  [Sheet1$]";
-                System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter(strCom, myConn);
                 System.Data.DataSet myDataSet = new System.Data.DataSet();
-                myCommand.Fill(myDataSet, "Sheet1");
-                myConn.Close();
+                using (System.Data.OleDb.OleDbConnection myConn = new System.Data.OleDb.OleDbConnection(strCon))
+                {
+                    myConn.Open();
+                    string strCom = "SELECT * FROM  [Sheet1$]";
+                    System.Data.OleDb.OleDbDataAdapter myCommand = new System.Data.OleDb.OleDbDataAdapter(strCom, myConn);
+                    myCommand.Fill(myDataSet, "Sheet1");
+                    myConn.Close();
+                }
                 if (myDataSet == null || myDataSet.Tables.Count <= 0)
                     return null;
 

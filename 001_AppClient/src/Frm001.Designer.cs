@@ -47,17 +47,18 @@ namespace AppClient
         /// </summary>
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             this.pnl_Hl = new System.Windows.Forms.Panel();
             this.pnl_Left = new System.Windows.Forms.Panel();
             this.pnl_Eq = new System.Windows.Forms.Panel();
             this.lbl_Qx = new WinCtls.MyLable();
-            this.Menu_Brg = new WinCtls.MyContextMenuStrip();
+            this.Menu_Brg = new WinCtls.MyContextMenuStrip(this.components);
             this.ts_bg_0 = new System.Windows.Forms.ToolStripMenuItem();
             this.ts_bg_1 = new System.Windows.Forms.ToolStripMenuItem();
             this.panel2 = new System.Windows.Forms.Panel();
             this.pnl_Ch = new System.Windows.Forms.Panel();
             this.uiBar = new Sunny.UI.UIHorScrollBar();
-            this.Menu_Fc = new WinCtls.MyContextMenuStrip();
+            this.Menu_Fc = new WinCtls.MyContextMenuStrip(this.components);
             this.ts_0 = new System.Windows.Forms.ToolStripMenuItem();
             this.ts_0_1 = new System.Windows.Forms.ToolStripMenuItem();
             this.ts_0_1_7 = new System.Windows.Forms.ToolStripMenuItem();

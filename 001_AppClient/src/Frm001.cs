@@ -217,12 +217,14 @@ namespace AppClient
         /// <summary>
         /// Creates one ChCtr per output, sized and spaced to fill the 1278-pixel design width, and
         /// makes the strip scrollable for 20 outputs. It returns early when pnl_Ch already holds as
-        /// many controls as there are outputs.
+        /// many channel controls as there are outputs.
         /// </summary>
         private void InilitOutText()
         {
             int outn = DevOpt.CSysMess.Dm.OutModeList.Keys.Count;
-            if (pnl_Ch.Controls.Count == outn) return;
+            // Only the channel controls are counted: the bridge buttons share the strip.
+            if (pnl_Ch.Controls.OfType<ChCtr>().Count() == outn) return;
+            for (int i = pnl_Ch.Controls.Count - 1; i >= 0; i--) pnl_Ch.Controls[i].Dispose();
             pnl_Ch.Controls.Clear();
             pnl_Ch.AutoSize = false;
             //控件宽度
@@ -230,6 +232,7 @@ namespace AppClient
             //面板宽度
             int pw = 1278;
             pnl_Ch.Dock = DockStyle.Fill;
+            uiBar.Visible = false;
             // Control width for each output count; counts that are not listed keep 155.
             switch (outn)
             {
@@ -239,13 +242,13 @@ namespace AppClient
                 case 8:
                     cw = 155;
                     break;
+                case 9:
                 case 10:
                     cw = 124;
                     break;
                 case 7:
-                case 9:
-                case 11:
                     break;
+                case 11:
                 case 12:
                     cw = 101;
                     break;
@@ -387,7 +390,7 @@ namespace AppClient
                 string brgchn = brgchn1 + "-" + brgchn2;
                 // The old button is removed by name first, so calling this after every refresh or
                 // resize leaves exactly one button per pair.
-                if (pnl_Ch.Controls.ContainsKey(brgchn)) pnl_Ch.Controls.RemoveByKey(brgchn);
+                if (pnl_Ch.Controls.ContainsKey(brgchn)) pnl_Ch.Controls[brgchn].Dispose();
                 if (DevOpt.CSysMess.Dm.BridEnableList.ContainsKey(brgchn) && DevOpt.CSysMess.Dm.BridEnableList[brgchn] == 0) continue;
                 ChCtr ctr = pnl_Ch.Controls[brgchn2] as ChCtr;
                 // The gap between controls. It is used to centre the button on the space just left
@@ -456,6 +459,7 @@ namespace AppClient
             {
                 if (AppCommon.ShowYesNoQuestion("M0029") != DialogResult.Yes) return;
 
+                _datalist.Clear();
                 DevOpt.CSysMess.Dm.BridStateList[btn.Name] = brg;
 
                 ctrout.Enabled = false;
@@ -1150,6 +1154,7 @@ namespace AppClient
         {
             if (AppCommon.ShowYesNoQuestion("M0020") != DialogResult.Yes) return;
 
+            _datalist.Clear();
             byte[] write = null;
             byte ich = byte.Parse(_chn.Replace("Out", ""));
             int i = 0;

@@ -17,8 +17,9 @@ namespace AppClient
 
         private void InitializeComponent()
         {
+            this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Frm003));
-            this.pMenu_Delay = new WinCtls.MyContextMenuStrip();
+            this.pMenu_Delay = new WinCtls.MyContextMenuStrip(this.components);
             this.ts_ms = new System.Windows.Forms.ToolStripMenuItem();
             this.ts_cm = new System.Windows.Forms.ToolStripMenuItem();
             this.ts_inch = new System.Windows.Forms.ToolStripMenuItem();
@@ -39,7 +40,7 @@ namespace AppClient
             this.l_6 = new WinCtls.MyBaseButton();
             this.myLable3 = new WinCtls.MyLable();
             this.myLable4 = new WinCtls.MyLable();
-            this.pMenu_Del = new WinCtls.MyContextMenuStrip();
+            this.pMenu_Del = new WinCtls.MyContextMenuStrip(this.components);
             this.ts_Del = new System.Windows.Forms.ToolStripMenuItem();
             this.myPanel5 = new WinCtls.MyPanel();
             this.upTxt_3 = new UpDownText();
@@ -606,7 +607,7 @@ namespace AppClient
             this.pMenu_Del.TitleColor = System.Drawing.Color.FromArgb(((int)(((byte)(20)))), ((int)(((byte)(20)))), ((int)(((byte)(20)))));
             this.pMenu_Del.TitleRadius = 4;
             this.pMenu_Del.TitleRadiusStyle = WinCtls.RoundStyle.None;
-            this.pMenu_Del.Click += new System.EventHandler(this.ts_Del_Click);
+            this.ts_Del.Click += new System.EventHandler(this.ts_Del_Click);
             // 
             // ts_Del
             // 

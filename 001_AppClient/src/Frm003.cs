@@ -297,14 +297,15 @@ namespace AppClient
         }
         /// <summary>
         /// The booster index comes from the control name, so upTxt_2 gives 2. The model is updated
-        /// at once and the send waits for tm_Booster (150 ms); because tm_Booster.Channel holds one
-        /// id, the send carries the booster edited last.
+        /// at once and the send waits for tm_Booster (150 ms); tm_Booster.Channel holds one id, so
+        /// a booster still waiting is sent at once when another one is edited.
         /// </summary>
         private void bass_ValueChanged(object sender, EventArgs e)
         {
             UpDownText txt = sender as UpDownText;
             byte id = Convert.ToByte(txt.Name.Split('_')[1]);
             CSysMess.Dm.BoosterList[id].Value = Convert.ToInt16(txt.Value.ToString());
+            if (tm_Booster.Enabled && tm_Booster.Channel != id.ToString()) tm_Booster_Elapsed(null, null);
             tm_Booster.Channel = id.ToString();
             tm_Booster.Enabled = true;
         }

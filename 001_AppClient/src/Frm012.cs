@@ -42,8 +42,13 @@ namespace AppClient
             // keeps the existing controls and their handlers.
             if (pnl.Controls.Count == cnt) return;
 
+            for (int i = pnl.Controls.Count - 1; i >= 0; i--) pnl.Controls[i].Dispose();
             pnl.Controls.Clear();
             pnl.AutoSize = false;
+            // A device with fewer than 20 channels after one with 20 gets the docked panel back
+            // and no scrollbar.
+            pnl.Dock = DockStyle.Fill;
+            uiBar.Visible = false;
             int width = 78, height = 457;
             // width is the height of one channel row and height the width of one column, in a
             // 1278x633 design space; the horizontal gap is (1278 - 2*457)/3 = 121, giving columns
@@ -183,6 +188,8 @@ namespace AppClient
         {
             DelayLinkCtr mbar = sender as DelayLinkCtr;
             string gg = mbar.Name;
+            // Channels still waiting for tm_Delay are sent now when another channel is edited.
+            if (tm_Delay.Enabled && (tm_Delay.Tag as List<string>)[0] != gg) tm_Delay_Elapsed(null, null);
             List<string> ls = new List<string>();
             ls.Add(gg);
             //调音
@@ -229,8 +236,8 @@ namespace AppClient
                 }
             }
 
-            // Nothing is sent here: the changed names go into the timer's Tag, and the list stored
-            // last before tm_Delay fires is the one sent.
+            // Nothing is sent here: the changed names go into the timer's Tag, which tm_Delay sends
+            // when it fires.
             tm_Delay.Tag = ls;
             tm_Delay.Enabled = true;            
         }

@@ -397,13 +397,16 @@ namespace AppClient
 		    SizeF sizeF = pe.Graphics.MeasureString(base.Text, base.Font);
             using (StringFormat format = new StringFormat()
             {
-                Alignment = StringAlignment.Center,
-                LineAlignment =  StringAlignment.Center
+                Alignment = (_textAlign & (ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft)) != 0 ? StringAlignment.Near
+                    : (_textAlign & (ContentAlignment.TopRight | ContentAlignment.MiddleRight | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Center,
+                LineAlignment = (_textAlign & (ContentAlignment.TopLeft | ContentAlignment.TopCenter | ContentAlignment.TopRight)) != 0 ? StringAlignment.Near
+                    : (_textAlign & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0 ? StringAlignment.Far : StringAlignment.Center
             })
+            using (SolidBrush brush = new SolidBrush(_fontColor))
             {
-                // The text is always centred in the client area by the StringFormat; for example a
-                // 75x23 button draws its caption around the point (37, 11).
-                pe.Graphics.DrawString(base.Text, base.Font,new SolidBrush(_fontColor), ClientRectangle, format);
+                // The text is placed in the client area by TextAlign; for example a 75x23 button
+                // with MiddleCenter draws its caption around the point (37, 11).
+                pe.Graphics.DrawString(base.Text, base.Font, brush, ClientRectangle, format);
             }
 		}
        #endregion
@@ -456,7 +459,7 @@ namespace AppClient
         /// Holds the picked number; item_Click writes it directly, so the Stv setter's text update
         /// is bypassed there.
         /// </summary>
-        private byte _stv = 28;
+        private byte _stv = 50;
         /// <summary>
         /// Comma-separated numbers offered in the menu; each entry must parse as a byte, that is 0
         /// to 255, or picking it throws.
@@ -532,6 +535,12 @@ namespace AppClient
             // The entries are split on commas without trimming, so a list written as "28, 50"
             // would give the entry " 50", and byte.Parse is what has to accept it.
             var vmeList = _vlist.Split(new char[] { ',' });
+            for (int i = this.pMenu.Items.Count - 1; i >= 0; i--)
+            {
+                Font font = this.pMenu.Items[i].Font;
+                this.pMenu.Items[i].Dispose();
+                font.Dispose();
+            }
             this.pMenu.Items.Clear();
             // Height starts at 5 and grows by each item's height; with both scale factors at 1 and
             // the list "28,50", two 22-pixel items give 5 + 44 = 49.
@@ -892,11 +901,11 @@ namespace AppClient
             upText.MouseDown += new MouseEventHandler(Other_MouseDown);
             upText.ValueChanged += new EventHandler(upText_ValueChanged);
 
-            // Routes mouse presses on every child to this control's MouseDown, so a press on the
-            // icon or the value box looks like a press on the whole control.
+            // Routes mouse presses on every other child to this control's MouseDown, so a press on
+            // the icon or the value box looks like a press on the whole control.
             foreach (Control ctr in this.Controls)
             {
-                ctr.MouseDown += new MouseEventHandler(Other_MouseDown);
+                if (ctr != upText) ctr.MouseDown += new MouseEventHandler(Other_MouseDown);
             }
             // A click on the icon toggles its selection first and is then raised as this control's
             // Click.
@@ -933,25 +942,24 @@ namespace AppClient
                 }
                 else if(_textAlign==Align.Bottom)
                 {
-                    // Stacked layouts take the value box's width, so a 50-pixel icon over a
-                    // 46-pixel box gets left (46 - 50) / 2 = -2 and overhangs by a pixel on each
-                    // side.
-                    Width = upText.Width;
+                    // Stacked layouts take the wider of the two and centre the other, so a 50-pixel
+                    // icon over a 46-pixel box makes the control 50 wide with the box at left 2.
+                    Width = Math.Max(upText.Width, btn_Spk.Width);
                     Height = btn_Spk.Height + upText.Height + Offset;
 
                     btn_Spk.Left = (Width - btn_Spk.Width) / 2;
                     btn_Spk.Top = 0;
                     upText.Top = btn_Spk.Bottom + Offset;
-                    upText.Left = 0; 
+                    upText.Left = (Width - upText.Width) / 2; 
                 }
                 else
                 {
                     // The last branch handles Align.Top: the value box first, with the icon below
                     // it after Offset.
-                    Width = upText.Width;
+                    Width = Math.Max(upText.Width, btn_Spk.Width);
                     Height = btn_Spk.Height + upText.Height + Offset;
                     upText.Top = 0;
-                    upText.Left = 0;
+                    upText.Left = (Width - upText.Width) / 2;
                     btn_Spk.Left = (Width - btn_Spk.Width) / 2;
                     btn_Spk.Top = upText.Bottom + Offset;
                 }

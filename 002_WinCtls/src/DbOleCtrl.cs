@@ -16,9 +16,9 @@ using System.Collections.Generic;
 namespace WinCtls
 {
     /// <summary>
-    /// Holds one connection object that every query reuses; only ReSqlConnect replaces it, so a
-    /// changed connection string has no effect on an already created connection until ReSqlConnect
-    /// runs.
+    /// Holds one connection object that every query reuses until ReSqlConnect replaces it or a
+    /// failed open or Close drops it, so a changed connection string has no effect on an already
+    /// created connection until then.
     /// </summary>
     [Serializable]
     public class DbOleCtrl:IDataBase
@@ -30,8 +30,8 @@ namespace WinCtls
         /// </summary>
         private string connectstring = "";
         /// <summary>
-        /// Null until the first SqlConnect; after that, every command and transaction in this class
-        /// shares it.
+        /// Null until the first SqlConnect and again after a failed open or Close; otherwise every
+        /// command and transaction in this class shares it.
         /// </summary>
         private OleDbConnection sqlconn = null;
         /// <summary>
@@ -199,7 +199,9 @@ namespace WinCtls
             catch (Exception err)
             {
                 ws = WorkStat.Initialize;
+                // The next call creates a fresh connection rather than reopening a disposed one.
                 sqlconn.Dispose();
+                sqlconn = null;
                 // Callers see false and read this message through ErrorMessage.
                 sqlerr = err.Message;
                 lasttime = DateTime.Now;
@@ -213,13 +215,13 @@ namespace WinCtls
         /// <returns>返回重新连接是否成功</returns>
         public bool ReSqlConnect()
         {
-            // Always closes the current connection and opens a fresh one from connectstring, so a
-            // prior SqlConnect must have created the connection object first.
+            // Closes the current connection, if one was created, and opens a fresh one from
+            // connectstring.
             try
             {
                 ws = WorkStat.Initialize;
                 usetime = 0;
-                sqlconn.Close();
+                if (sqlconn != null) sqlconn.Close();
                 sqlconn = new OleDbConnection(connectstring);
                 sqlconn.Open();
                 ws = WorkStat.Free;
@@ -230,7 +232,8 @@ namespace WinCtls
             catch (Exception err)
             {
                 ws = WorkStat.Initialize;
-                sqlconn.Dispose();
+                if (sqlconn != null) sqlconn.Dispose();
+                sqlconn = null;
                 sqlerr = err.Message;
                 lasttime = DateTime.Now;
                 return false;
@@ -841,7 +844,7 @@ namespace WinCtls
                     object o = ocmd.ExecuteScalar();
                     // ExecuteScalar returns null when there are no rows; the finally block still
                     // runs on this early return.
-                    if (o == null) return "";
+                    if (o == null) { sqlerr = ""; return ""; }
                     ReValue = o.ToString();
                     sqlerr = "";
                 }
@@ -964,18 +967,20 @@ namespace WinCtls
             {
                 try
                 {
-                    OleDbCommand ocmd = new OleDbCommand("",sqlconn);
-                    ocmd.CommandTimeout = this.CommandTimeout;
-
-                    // OleDb requires a command on a connection with a pending transaction to carry
-                    // that transaction, otherwise execution throws.
-                    ocmd.Transaction = otran;
-                    for (int i = 0; i < sql.Count; i++)
+                    using (OleDbCommand ocmd = new OleDbCommand("",sqlconn))
                     {
-                        ocmd.CommandText = sql[i].ToString();
-                        // Kept so the error text can name the statement that failed.
-                        currentsql = ocmd.CommandText;
-                        ocmd.ExecuteNonQuery();
+                        ocmd.CommandTimeout = this.CommandTimeout;
+
+                        // OleDb requires a command on a connection with a pending transaction to
+                        // carry that transaction, otherwise execution throws.
+                        ocmd.Transaction = otran;
+                        for (int i = 0; i < sql.Count; i++)
+                        {
+                            ocmd.CommandText = sql[i].ToString();
+                            // Kept so the error text can name the statement that failed.
+                            currentsql = ocmd.CommandText;
+                            ocmd.ExecuteNonQuery();
+                        }
                     }
 
                     otran.Commit();
@@ -1030,6 +1035,8 @@ namespace WinCtls
             {
                 DataTable dt = new DataTable();
                 dt = ExecSql(sql[i],SelectBox);
+                // A failed statement fails the whole list; ErrorMessage says why.
+                if (dt == null) return null;
                 // ExecSql names every table dt1, and a DataSet rejects two tables with the same
                 // name, so the tables are renamed dt0, dt1 and so on in list order.
                 dt.TableName = "dt" + i.ToString();
@@ -1037,7 +1044,7 @@ namespace WinCtls
             }
 
             usetime += 1;
-            // Like NoExecSqlList, this empties the caller's list.
+            // Once every statement has run, this empties the caller's list, like NoExecSqlList.
             sql.Clear();
             lasttime = DateTime.Now;
 
@@ -1050,11 +1057,13 @@ namespace WinCtls
         /// </summary>
         public void Close()
         {
-            // Closes and disposes the connection and sets the state back to Initialize.
+            // Closes and disposes the connection and sets the state back to Initialize; the next
+            // query creates a new connection.
             if (sqlconn != null)
             {
                 sqlconn.Close();
                 sqlconn.Dispose();
+                sqlconn = null;
             }
             ws = WorkStat.Initialize;
         }

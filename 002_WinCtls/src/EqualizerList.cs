@@ -1222,13 +1222,13 @@ namespace WinCtls
                 float x = TableLeft + step * (i + 1) - _eqItemSize.Width / 2f;
                 float y = TableTop + rot - _eqItemSize.Height / 2f;
 
-                // cc counts whole OffsetX widths and ss is the remainder, so together with the
-                // switch ff = 10^(offset/OffsetX + 1): TableLeft maps to 10 and each OffsetX adds
-                // a decade. Band 0, about 13.47 pixels in with OffsetX 159.7, gives 10^1.084 ≈
-                // 12.1, which is stored as 12.
+                // cc counts whole OffsetX widths and ss is the remainder; adding _pStepList[0], the
+                // offset of 20 Hz, makes TableLeft map to 20 as on the grid, and each OffsetX adds
+                // a decade. Band 0, about 13.47 pixels in with OffsetX 159.7, gives
+                // 10^((13.47 + 48.1) / 159.7 + 1) ≈ 24.3, which is stored as 24.
                 int cc = (int)(((x + (_eqItemSize.Width / 2f) - TableLeft) / OffsetX));
                 float ss = (x + (_eqItemSize.Width / 2f) - TableLeft) - (OffsetX * cc);
-                float ff = (float)Math.Pow(10, (ss / OffsetX + 1));
+                float ff = (float)Math.Pow(10, ((ss + _pStepList[0]) / OffsetX + 1));
                 switch (cc)
                 {
                     case 0: break;
@@ -1376,8 +1376,8 @@ namespace WinCtls
             {
                 if (item is EqItem)
                 {
-                    g.FillEllipse(new SolidBrush(backcolor), item.Rectangle);
-                    g.DrawEllipse(new Pen(frontcolor, 2f), item.Rectangle);
+                    using (SolidBrush b = new SolidBrush(backcolor)) g.FillEllipse(b, item.Rectangle);
+                    using (Pen p = new Pen(frontcolor, 2f)) g.DrawEllipse(p, item.Rectangle);
                 }else
                 {
                     DrawRegularPoly(g, (HlpItem)item, backcolor, frontcolor);
@@ -1389,7 +1389,7 @@ namespace WinCtls
                     item.Rectangle.X + (item.Rectangle.Width - sizeF.Width) / 2f + 1f,
                     item.Rectangle.Y + (item.Rectangle.Height - sizeF.Height) / 2f + 1f
                     , sizeF.Width, sizeF.Height);
-                g.DrawString(item.Text, _btnTextFont, new SolidBrush(frontcolor), rf, format);
+                using (SolidBrush b = new SolidBrush(frontcolor)) g.DrawString(item.Text, _btnTextFont, b, rf, format);
             }
             else
             {
@@ -1400,20 +1400,20 @@ namespace WinCtls
                 SizeF sizeF = g.MeasureString(item.Text, _btnTextFont);
                 if (item is EqItem)
                 {
-                    g.DrawEllipse(new Pen(frontcolor, 2f), item.Rectangle);
+                    using (Pen p = new Pen(frontcolor, 2f)) g.DrawEllipse(p, item.Rectangle);
                     RectangleF rf = new RectangleF(
                         item.Rectangle.Left - (sizeF.Width - item.Rectangle.Width) / 2f + 1f,
                         item.Rectangle.Y - (sizeF.Height - item.Rectangle.Height) / 2f - sizeF.Height / 2 - 3f
                         , sizeF.Width, sizeF.Height);
-                    g.DrawString(item.Text, _btnTextFont, new SolidBrush(frontcolor), rf, format);
+                    using (SolidBrush b = new SolidBrush(frontcolor)) g.DrawString(item.Text, _btnTextFont, b, rf, format);
                 }
                 else
                 {
-                    g.FillEllipse(new SolidBrush(frontcolor), item.Rectangle);
+                    using (SolidBrush b = new SolidBrush(frontcolor)) g.FillEllipse(b, item.Rectangle);
                     RectangleF rf = new RectangleF(
                         item.Rectangle.Left - (sizeF.Width - item.Rectangle.Width) / 2f,
                         item.Rectangle.Y + (sizeF.Height) / 2 , sizeF.Width, sizeF.Height);
-                    g.DrawString(item.Text, _btnTextFont, new SolidBrush(frontcolor), rf, format);
+                    using (SolidBrush b = new SolidBrush(frontcolor)) g.DrawString(item.Text, _btnTextFont, b, rf, format);
                 }
             }
         }
@@ -1639,9 +1639,12 @@ namespace WinCtls
                 e1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
                 // The banner text comes from the Bp caption, so SetLableText can change it.
-                SizeF sizeF = e1.MeasureString(_textList["Bp"], new Font("Calibri", 42f, FontStyle.Bold));
-                e1.DrawString(_textList["Bp"], new Font("Calibri", 42f, FontStyle.Bold), new SolidBrush(Color.White),
-                    new PointF(TableLeft + (TableWidth - sizeF.Width) / 2, TableTop + (TableHeight / 2 + _eqItemSize.Height)));
+                using (Font bpFont = new Font("Calibri", 42f, FontStyle.Bold))
+                {
+                    SizeF sizeF = e1.MeasureString(_textList["Bp"], bpFont);
+                    e1.DrawString(_textList["Bp"], bpFont, Brushes.White,
+                        new PointF(TableLeft + (TableWidth - sizeF.Width) / 2, TableTop + (TableHeight / 2 + _eqItemSize.Height)));
+                }
             }
             // The Q handles are drawn last, over everything else.
             DarwQRec(e1);
@@ -1879,13 +1882,14 @@ namespace WinCtls
                     }
                 }
 
-                // A pass handle counts here only when it has the same HorL as the selected handle.
+                // A pass handle counts here only when it has the same HorL as the selected handle;
+                // with none selected yet, the general search below handles the press.
                 foreach(HlpItem item in _hlpItems)
                 {
                     if (item.Rectangle.Contains(p0))
                     {
                         //判断所按下的点是否是当前控制点
-                        if (_selectedHlpItem.HorL != item.HorL)
+                        if (_selectedHlpItem == null || _selectedHlpItem.HorL != item.HorL)
                         {
                             continue;
                         }
@@ -1978,7 +1982,7 @@ namespace WinCtls
                                 if (item != SelectedHlpItem)
                                 {
                                     _selectedHlpItem = item;
-                                    _selectedHlpIndex = item.HlpIndex;
+                                    _selectedHlpIndex = _hlpItems.IndexOf(item);
                                     item.MouseState = ControlState.Pressed;
                                     this.Invalidate(false);
                                 }
@@ -2454,8 +2458,8 @@ namespace WinCtls
                 plylist.Add(pt);
             }
 
-            g.DrawPolygon(new Pen(bordercolor, 2f), plylist.ToArray());
-            g.FillPolygon(new SolidBrush(backcolor), plylist.ToArray());
+            using (Pen p = new Pen(bordercolor, 2f)) g.DrawPolygon(p, plylist.ToArray());
+            using (SolidBrush b = new SolidBrush(backcolor)) g.FillPolygon(b, plylist.ToArray());
         }
 
         private void DrawCurveList(Graphics g)

@@ -537,7 +537,7 @@ namespace WinCtls
                 point[1] = new PointF(rec.X + rec.Width / 4 * 3 - 1, rec.Y + rec.Height / 3 + 1);
                 point[2] = new PointF(rec.X + rec.Width / 2, rec.Y + rec.Height / 3 * 2 - 1);
             }
-            g.FillPolygon(new SolidBrush(Color.Black), point);
+            g.FillPolygon(Brushes.Black, point);
         }
 
         protected void BaseText_MouseLeave(object sender, EventArgs e)
@@ -687,6 +687,7 @@ namespace WinCtls
                     {
                         using (Image _highlightImage = AssemblyHelper.GetImage(ControlMess.AppStyle + ".ComboBox.btn_highlight" + ".png"))
                         {
+                            DrawHelper.RendererBackground(g, DownButtonRect, _highlightImage, true);
                             drawSjx(g, DownButtonRect, EMouseState.Move);
                         }
                     }
@@ -832,6 +833,7 @@ namespace WinCtls
         public override void Refresh()
         {
             // Reloads only the border image. The arrow icon loaded at construction is kept.
+            if (_borderImage != null) _borderImage.Dispose();
             _borderImage = AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".ComboBox.normal.png");
             base.Refresh();
         }

@@ -23,6 +23,12 @@ namespace WinCtls
             Renderer = new MenuRenderer(this);
         }
 
+        /// <summary>A menu that its form's components container disposes with the form.</summary>
+        public MyContextMenuStrip(IContainer container) : this()
+        {
+            container.Add(this);
+        }
+
         private Control _source;
 
         /// <summary>

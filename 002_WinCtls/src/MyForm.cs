@@ -48,6 +48,7 @@ namespace WinCtls
             _bottomMiddle = new PartBase();
             _bottomRight = new PartBase();
             InitDefaultSkin();
+            InitializeComponent();
         }
 
         #region 窗合管理

@@ -149,7 +149,7 @@ namespace WinCtls
         /// Changes only input behaviour, so no repaint is requested.
         /// </summary>
         bool _mouseWheelScroll = true;
-        [DefaultValue(1.0f), Description("指示鼠标滚轮滚动时是否引起滚动条滑动"), Category("附加属性")]
+        [DefaultValue(true), Description("指示鼠标滚轮滚动时是否引起滚动条滑动"), Category("附加属性")]
         public bool MouseWheelScroll
         {
             get { return _mouseWheelScroll; }
