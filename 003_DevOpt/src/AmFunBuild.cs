@@ -39,7 +39,6 @@ namespace DevOpt
             // so this hand-written tail matches the one the computed builders produce.
             data.Add(0); data.Add(0); data.Add(0); data.Add(0);
 
-            string str = CCommon.ByteToString(data.ToArray(), data.Count);
             UsbDataSend.DataList.Enqueue(data.ToArray());
         }
         public static void SendOnlineTest(ushort pId)
@@ -123,7 +122,6 @@ namespace DevOpt
             list.Add(0x00); list.Add(0x00); list.Add(0x00);
             list.Add(0x00);
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -142,7 +140,6 @@ namespace DevOpt
             list.Add(0x00); list.Add(0x00); list.Add(0x00);
             list.Add(0x00);
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -210,7 +207,6 @@ namespace DevOpt
             list.Add(0x00); list.Add(0x00); list.Add(0x00);
             list.Add(0x00);
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -558,7 +554,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -591,7 +586,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -704,7 +698,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
            
@@ -781,7 +774,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
 
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
@@ -1117,7 +1109,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1147,7 +1138,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1257,8 +1247,6 @@ namespace DevOpt
 
             data = list.ToArray();
 
-            string str = CCommon.ByteToString(data, data.Length);
-
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1292,7 +1280,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1483,7 +1470,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1537,7 +1523,6 @@ namespace DevOpt
 
             data = list.ToArray(); 
             
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
 
@@ -1573,7 +1558,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
 
@@ -1617,7 +1601,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
 
@@ -1641,7 +1624,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1665,7 +1647,6 @@ namespace DevOpt
             list.AddRange(value);
             list.AddRange(CalculateCRC(value.ToArray(), len));
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1688,7 +1669,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
 
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
@@ -1714,7 +1694,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1744,7 +1723,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1767,7 +1745,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1791,7 +1768,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1814,7 +1790,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1861,7 +1836,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
@@ -1906,7 +1880,6 @@ namespace DevOpt
             list.AddRange(CalculateCRC(value.ToArray(), len));
 
             data = list.ToArray();
-            string str = CCommon.ByteToString(data, data.Length);
             if (CSysMess.Dm.Online && send)
                 UsbDataSend.DataList.Enqueue(data);
         }
