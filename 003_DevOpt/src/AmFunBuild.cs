@@ -230,8 +230,7 @@ namespace DevOpt
             value.Add(pIndex);
             // A null pName throws here, before anything is built, returned or queued.
             char[] chs = pName.PadRight(20, ' ').ToArray();
-            byte[] chBytes = Encoding.UTF8.GetBytes(chs);
-            value.AddRange(chBytes);
+            value.AddRange(Encoding.UTF8.GetBytes(chs));
             ushort len = (ushort)value.Count;
             list.AddRange(BitConverter.GetBytes(len));
             list.AddRange(value);
@@ -1714,8 +1713,7 @@ namespace DevOpt
             List<byte> value = new List<byte>();
             for (int i = 0; i < fctr.BtnStates.Length; i++)
             {
-                byte[] temp = BitConverter.GetBytes(fctr.BtnStates[i]);
-                value.AddRange(temp);
+                value.AddRange(BitConverter.GetBytes(fctr.BtnStates[i]));
             }
             ushort len = (ushort)value.Count;
             list.AddRange(BitConverter.GetBytes(len));
@@ -1868,11 +1866,10 @@ namespace DevOpt
                 // and more than eight entries push the index below zero.
                 chs[chs.Length - 1 - m] = Convert.ToChar(stateList[strs[m]].ToString());
             }
-            string myStr = new string(chs);
             // The merged byte is stored back into CSysMess.Dm.BrgData before the online check, so
             // shared state changes even when nothing is queued. Bits not named in stateList keep
             // their earlier values.
-            CSysMess.Dm.BrgData.BrgState = Convert.ToByte(myStr.ToString(), 2);
+            CSysMess.Dm.BrgData.BrgState = Convert.ToByte(new string(chs), 2);
             value.Add(CSysMess.Dm.BrgData.BrgState);
             ushort len = (ushort)value.Count;
             list.AddRange(BitConverter.GetBytes(len));
@@ -2087,7 +2084,7 @@ namespace DevOpt
             // With no entries the method returns early, leaving data untouched and queuing
             // nothing.
             if (chs == 0) return;
-            value.Add((byte)chs);
+            value.Add(chs);
             for (int i = 0; i < chs; i++)
             {
                 string key = "In" + i.ToString();
