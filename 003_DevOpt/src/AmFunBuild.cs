@@ -1855,16 +1855,16 @@ namespace DevOpt
             // Renders the current bridge byte as 8 binary digits, most significant first. For
             // example, 5 becomes "00000101", so chs[7] is bit 0 and chs[7 − m] is bit m.
             char[] chs = Convert.ToString(CSysMess.Dm.BrgData.BrgState, 2).PadLeft(8, '0').ToCharArray();
-            string[] strs = stateList.Keys.ToArray();
+            string[] keys = stateList.Keys.ToArray();
             // The key at position m, in the order the dictionary enumerates its keys, sets bit m.
             // Starting from 0 with entries A = 0 then B = 1, B writes '1' into chs[6] and A writes
             // '0' into chs[7], giving "00000010", which is 2.
-            for (int m = strs.Length - 1; m >= 0; m--)
+            for (int m = keys.Length - 1; m >= 0; m--)
             {
                 // Each value must be 0 or 1. A 10 becomes "10", which Convert.ToChar rejects. A 2
                 // becomes '2', which the base-2 parse below rejects. Both throw FormatException,
                 // and more than eight entries push the index below zero.
-                chs[chs.Length - 1 - m] = Convert.ToChar(stateList[strs[m]].ToString());
+                chs[chs.Length - 1 - m] = Convert.ToChar(stateList[keys[m]].ToString());
             }
             // The merged byte is stored back into CSysMess.Dm.BrgData before the online check, so
             // shared state changes even when nothing is queued. Bits not named in stateList keep
@@ -2080,12 +2080,12 @@ namespace DevOpt
             list.AddRange(BitConverter.GetBytes((ushort)0x3002));
 
             List<byte> value = new List<byte>();
-            byte chs = (byte)sensitivitylist.Keys.Count;
+            byte chCount = (byte)sensitivitylist.Keys.Count;
             // With no entries the method returns early, leaving data untouched and queuing
             // nothing.
-            if (chs == 0) return;
-            value.Add(chs);
-            for (int i = 0; i < chs; i++)
+            if (chCount == 0) return;
+            value.Add(chCount);
+            for (int i = 0; i < chCount; i++)
             {
                 string key = "In" + i.ToString();
                 value.Add(sensitivitylist[key].Value);

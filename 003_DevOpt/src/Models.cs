@@ -92,9 +92,9 @@ namespace DevOpt
 
         public M_SrcVols Copy()
         {
-            M_SrcVols c = (M_SrcVols)MemberwiseClone();
-            c.Vols = (short[])Vols.Clone();
-            return c;
+            M_SrcVols copy = (M_SrcVols)MemberwiseClone();
+            copy.Vols = (short[])Vols.Clone();
+            return copy;
         }
     }
 

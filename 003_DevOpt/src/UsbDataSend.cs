@@ -121,14 +121,14 @@ namespace DevOpt
 
         private static byte[] ReadN(Stream s, int n)
         {
-            byte[] b = new byte[n];
-            for (int o = 0; o < n; )
+            byte[] buffer = new byte[n];
+            for (int offset = 0; offset < n; )
             {
-                int r = s.Read(b, o, n - o);
-                if (r <= 0) throw new EndOfStreamException();
-                o += r;
+                int read = s.Read(buffer, offset, n - offset);
+                if (read <= 0) throw new EndOfStreamException();
+                offset += read;
             }
-            return b;
+            return buffer;
         }
 
         /// <summary>Writes a frame and returns its reply (same command id), or null when none comes in time.</summary>
