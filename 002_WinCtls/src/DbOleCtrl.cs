@@ -959,7 +959,7 @@ namespace WinCtls
             if (!SqlConnect()) return false;
             string currentsql = "";
             ws = WorkStat.Working;
-            bool flag = false;
+            bool IsExec = false;
             // All statements run inside one transaction on the shared connection; the first
             // failure stops the loop and rolls back every earlier statement, so either all of them
             // take effect or none do.
@@ -985,13 +985,13 @@ namespace WinCtls
 
                     otran.Commit();
                     sqlerr = "";
-                    flag = true;
+                    IsExec = true;
                 }
                 catch (Exception err)
                 {
                     sqlerr = "SQL语句：" + currentsql + "发生错误，错误原因：" + err.Message;
                     otran.Rollback();
-                    flag = false;
+                    IsExec = false;
                 }
                 finally
                 {
@@ -1002,7 +1002,7 @@ namespace WinCtls
                     sql.Clear();
                     lasttime = DateTime.Now;
                 }
-                return flag;
+                return IsExec;
             }
         }
 
