@@ -1033,8 +1033,7 @@ namespace WinCtls
 
             for (int i = 0; i < sql.Count; i++)
             {
-                DataTable dt = new DataTable();
-                dt = ExecSql(sql[i],SelectBox);
+                DataTable dt = ExecSql(sql[i],SelectBox);
                 // A failed statement fails the whole list; ErrorMessage says why.
                 if (dt == null) return null;
                 // ExecSql names every table dt1, and a DataSet rejects two tables with the same

@@ -73,8 +73,7 @@ namespace WinCtls
             get
             {
                 int left = this.Width - CloseRect.Width - MaxRect.Width - 28;
-                Rectangle mr = new Rectangle(left, -1, 28, 20);
-                return mr;
+                return new Rectangle(left, -1, 28, 20);
             }
         }
 

@@ -422,8 +422,7 @@ namespace WinCtls
             {                
                 // The rounded branch fills the whole client rectangle's path with BaseColor and
                 // outlines it with BorderColor; BorderWith does not affect this outline.
-                Rectangle rc = this.ClientRectangle;
-                GraphicsPath path = GraphicsPathHelper.CreatePath(rc, _radius, _roundStyle, true);
+                GraphicsPath path = GraphicsPathHelper.CreatePath(this.ClientRectangle, _radius, _roundStyle, true);
 
                 Brush b = new SolidBrush(_baseColor);
                 g.FillPath(b, path);
