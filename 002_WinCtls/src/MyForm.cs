@@ -143,24 +143,24 @@ namespace WinCtls
         }
 
         /// <summary>
-        /// The image name is style + ".SysButton.btn_" + str + state suffix. For example, str
-        /// "close" in the Down state loads the btn_close_down.png image. Move and Up share the
-        /// highlight image, so a released button under the cursor stays lit. Any other state draws
-        /// nothing.
+        /// The image name is style + ".SysButton.btn_" + buttonName + state suffix. For example,
+        /// buttonName "close" in the Down state loads the btn_close_down.png image. Move and Up
+        /// share the highlight image, so a released button under the cursor stays lit. Any other
+        /// state draws nothing.
         /// </summary>
-        private void DrawButton(Graphics g, EMouseState mouseState, Rectangle rect, string str /*btn_mini_normal.png*/)
+        private void DrawButton(Graphics g, EMouseState mouseState, Rectangle rect, string buttonName /*btn_mini_normal.png*/)
         {
             switch(mouseState)
             {
                 case EMouseState.Normal:
-                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + str + "_normal.png"), rect);
+                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + buttonName + "_normal.png"), rect);
                     break;
                 case EMouseState.Move:
                 case EMouseState.Up:
-                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + str + "_highlight.png"), rect);
+                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + buttonName + "_highlight.png"), rect);
                     break;
                 case EMouseState.Down:
-                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + str + "_down.png"), rect);
+                    g.DrawImage(AssemblyHelper.GetImage(ControlMess.AppStyle.ToString() + ".SysButton.btn_" + buttonName + "_down.png"), rect);
                     break;
             }
         }
@@ -220,9 +220,9 @@ namespace WinCtls
             base.OnResize(e);
             // The region is one pixel larger than the form because CreateRoundRectRgn leaves out
             // the bottom and right edges, and the last row and column must stay visible.
-            int l = NativeMethods.CreateRoundRectRgn(0, 0, this.Width + 1, this.Height + 1, this._radius, this._radius);
+            int hRgn = NativeMethods.CreateRoundRectRgn(0, 0, this.Width + 1, this.Height + 1, this._radius, this._radius);
             // Passing true makes the window redraw with the new shape at once.
-            NativeMethods.SetWindowRgn(this.Handle, l, true);
+            NativeMethods.SetWindowRgn(this.Handle, hRgn, true);
         }
         #endregion
 
