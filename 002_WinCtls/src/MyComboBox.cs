@@ -8,11 +8,9 @@
  */
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WinCtls;
 
 namespace WinCtls
 {

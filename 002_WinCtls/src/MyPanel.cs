@@ -10,8 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
-using System.Drawing.Design;
-using System.ComponentModel.Design;
 
 namespace WinCtls
 {

@@ -2,10 +2,8 @@
  * A System.Timers timer that also carries a channel name, an EQ point index, a high or low pass
  * type string and a free Tag object.
  */
-using System.Drawing.Design;
 using System.Timers;
 using System.ComponentModel;
-using System.Windows.Forms.Design;
 
 namespace WinCtls
 {
