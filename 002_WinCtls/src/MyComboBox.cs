@@ -683,7 +683,7 @@ namespace WinCtls
                     }
                     if (_downbuttonHover)//高亮
                     {
-                        using (Image _highlightImage = AssemblyHelper.GetImage(ControlMess.AppStyle + ".ComboBox.btn_highlight" + ".png"))
+                        using (Image _highlightImage = AssemblyHelper.GetImage(ControlMess.AppStyle + ".ComboBox.btn_highlight.png"))
                         {
                             DrawHelper.RendererBackground(g, DownButtonRect, _highlightImage, true);
                             drawSjx(g, DownButtonRect, EMouseState.Move);
