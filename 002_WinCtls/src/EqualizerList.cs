@@ -1521,7 +1521,7 @@ namespace WinCtls
             sf.LineAlignment = StringAlignment.Far;
 
             // Fine draws every horizontal row line, Rough every second one.
-            int step = (int)_formStyle == 0 ? 1 : 2;
+            int step = _formStyle == EqStyle.Fine ? 1 : 2;
 
             for (int i = step; i < DecCount; i += step)
             {
@@ -1599,7 +1599,7 @@ namespace WinCtls
                 float fontHeight = e1.MeasureString(gainTxt, m_font).Height;
                 // Right-aligned in a box that ends 6 pixels left of the table and is centred on
                 // the row line.
-                RectangleF rect = new RectangleF(0, (float)TableTop + OffsetY * i - fontHeight / 2, (float)TableLeft - 6, fontHeight);
+                RectangleF rect = new RectangleF(0, TableTop + OffsetY * i - fontHeight / 2, TableLeft - 6, fontHeight);
                 e1.DrawString(gainTxt, m_font, new SolidBrush(_tickColor), rect, sf);
             }
 
@@ -2117,7 +2117,7 @@ namespace WinCtls
                         if(item is ToolStripMenuItem)
                         {
                             ToolStripMenuItem it = item as ToolStripMenuItem;
-                            if((LockType)it.Tag==CurrEqItem.LockParameter && (uint)CurrEqItem.LockParameter!=0)
+                            if((LockType)it.Tag==CurrEqItem.LockParameter && CurrEqItem.LockParameter!=LockType.None)
                             {
                                 it.Checked = true;
                             }else
@@ -2505,7 +2505,7 @@ namespace WinCtls
 
                 // Column i is plotted at std_y minus _ratio times the response: with std_y 75 and
                 // _ratio 3.06, a value of +6 lands at 75 − 18.3 + 1 ≈ 57.7.
-                _eqPointList[i].X = (float)(i + buttonleft);
+                _eqPointList[i].X = i + buttonleft;
                 _eqPointList[i].Y = std_y - (_ratio * _yOutList[i]) + 1;
                 pN = _eqPointList[i];
                 // Values beyond the table are pushed one pixel outside it, so the line leaves the
@@ -2541,7 +2541,7 @@ namespace WinCtls
                 {
                     // Phase values are scaled from the same 0 dB row with _phaseRatio and clamped
                     // one pixel outside the table, like the gain curve.
-                    _phasePointList[i].X = (float)(i + buttonleft);
+                    _phasePointList[i].X = i + buttonleft;
                     _phasePointList[i].Y = std_y - (_phaseRatio * _yPhaseOutList[i]) + 1;
                     if (_phasePointList[i].Y > y1)
                     {
@@ -2742,8 +2742,8 @@ namespace WinCtls
             this.Invalidate(false);
 
             // The anchor becomes the new centre for the next move.
-            p.X = rect.X + (float)rect.Width / 2;
-            p.Y = rect.Y + (float)rect.Height / 2;
+            p.X = rect.X + rect.Width / 2;
+            p.Y = rect.Y + rect.Height / 2;
 
             if (PeqMoved == null) return;
             PeqMoved(this, e);
@@ -2840,8 +2840,8 @@ namespace WinCtls
 
             this.Invalidate(false);
 
-            p.X = rect.X + (float)rect.Width / 2;
-            p.Y = rect.Y + (float)rect.Width / 2;
+            p.X = rect.X + rect.Width / 2;
+            p.Y = rect.Y + rect.Width / 2;
 
             if (HlpMoved == null) return;
             HlpMoved(this, e);
