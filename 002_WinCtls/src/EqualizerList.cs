@@ -1481,9 +1481,8 @@ namespace WinCtls
                 float y = r.Y + (r.Height - sign.Height) / 2;
 
                 if (x + sign.Width > buttonleft + TableWidth) x = r.Left - sign.Width + 5;
-                Color brushColor = Color.Yellow;
 
-                g.DrawString(fc, this.Font, new SolidBrush(brushColor), x, y);
+                g.DrawString(fc, this.Font, new SolidBrush(Color.Yellow), x, y);
             }
             else
             {
@@ -1496,9 +1495,8 @@ namespace WinCtls
                 float y = r.Y + (r.Height - sign.Height) / 2;
 
                 if (x + sign.Width > buttonleft + TableWidth) x = r.Left - sign.Width + 5;
-                Color brushColor = Color.Yellow;
 
-                g.DrawString(fc, this.Font, new SolidBrush(brushColor), x, y);
+                g.DrawString(fc, this.Font, new SolidBrush(Color.Yellow), x, y);
             }
         }
 
@@ -1780,32 +1778,31 @@ namespace WinCtls
                 // gives back the Q that placed the handle there.
                 float q_rate = 49.7f / q_w;
 
-                float q = _mainPeqList[CurrEqItem.EqIndex].Q;
-                float d = q;
+                float q;
 
 
-                // Left handle: d = (pointer − (centre−60) + 4) × 49.7/40. A pointer 40 pixels left
+                // Left handle: q = (pointer − (centre−60) + 4) × 49.7/40. A pointer 40 pixels left
                 // of the point gives (20+4)×1.2425 ≈ 29.82.
                 if (_qleft)
                 {
-                    d = (e.X - q_left + size / 2) * q_rate;
+                    q = (e.X - q_left + size / 2) * q_rate;
                 }
                 else
                 {
-                    d = (q_right - e.X + size / 2) * q_rate;
+                    q = (q_right - e.X + size / 2) * q_rate;
                 }
                 // Q is kept between 0.3 and 50.
-                if (d > 50)
+                if (q > 50)
                 {
-                    d = 50;
+                    q = 50;
                 }
-                if (d < 0.3)
+                if (q < 0.3)
                 {
-                    d = 0.3f;
+                    q = 0.3f;
                 }
                 // Stored rounded to two decimals; the handles are then moved to match the clamped
                 // value.
-                _mainPeqList[CurrEqItem.EqIndex].Q = float.Parse(d.ToString("0.00"));
+                _mainPeqList[CurrEqItem.EqIndex].Q = float.Parse(q.ToString("0.00"));
                 InitiQRct(CurrEqItem);
                 this.Invalidate(false);
 
@@ -2452,7 +2449,7 @@ namespace WinCtls
             for (int i = 0; i < 6; i++)
             {
                 double thita = px * i; //第index个点的角度
-                PointF pt;pt = new PointF();
+                PointF pt = new PointF();
                 pt.X = (float)(item.Rectangle.X + item.Rectangle.Width / 2 + (item.Rectangle.Width/2) * Math.Cos(thita));
                 pt.Y = (float)(item.Rectangle.Y + item.Rectangle.Height / 2 + (item.Rectangle.Height/2) * Math.Sin(thita));
                 plylist.Add(pt);
@@ -2475,8 +2472,6 @@ namespace WinCtls
             List<PointF> pList = new List<PointF>();
             PointF pN = new PointF(0, 0);
 
-            Peq[] cur_peq = new Peq[1];
-            cur_peq[0] = _mainPeqList[_currEqIndex];
             int tcount = 0;
             Hlp[] hlps = new Hlp[2];
             // Pass filters count only when HLpCount is above 0; otherwise a zeroed two-entry array
@@ -2604,7 +2599,6 @@ namespace WinCtls
                 // Overlays without data are skipped.
                 if (_peqList[src] == null) continue;
 
-                cur_peq[0] = _peqList[src][0];
                 tcount = 0;
                 // When any pass entry exists, the overlay's own Hlp array is used, so every
                 // overlay drawn needs one in HLpList. Otherwise the previous hlps array is passed
