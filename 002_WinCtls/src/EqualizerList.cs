@@ -337,11 +337,11 @@ namespace WinCtls
         private PointF[] _phasePointList;
 
         /// <summary>
-        /// p is the drag anchor: the press position at first, then the dragged item's new centre
-        /// after each move. p1 keeps the position where a Q handle was pressed.
+        /// _dragAnchor: the press position at first, then the dragged item's new centre
+        /// after each move. _qPressPoint keeps the position where a Q handle was pressed.
         /// </summary>
-        private PointF p;
-        private PointF p1;
+        private PointF _dragAnchor;
+        private PointF _qPressPoint;
 
         /// <summary>
         /// The lock menu shown by a right-click on the selected band; its items carry a LockType in
@@ -1512,7 +1512,7 @@ namespace WinCtls
             // Paint order matters: grid lines, then gain and frequency labels, then curves,
             // points, the band caption, the channel text, the bypass banner and finally the Q
             // handles, each layer over the previous one.
-            Graphics e1 = e.Graphics;
+            Graphics g = e.Graphics;
 
             StringFormat sf = new StringFormat(StringFormatFlags.FitBlackBox);
             sf.Alignment = StringAlignment.Far;
@@ -1523,14 +1523,14 @@ namespace WinCtls
 
             for (int i = step; i < DecCount; i += step)
             {
-                e1.DrawLine(dPen, TableLeft, TableTop + OffsetY * i, TableLeft + TableWidth, TableTop + OffsetY * i);
+                g.DrawLine(dPen, TableLeft, TableTop + OffsetY * i, TableLeft + TableWidth, TableTop + OffsetY * i);
             }
 
             // Decade lines at 100 Hz, 1 kHz and 10 kHz: OffsetX*i − _pStepList[0] equals
             // OffsetX*log10(10^(i+1)/20).
             for (int i = 1; i < 4; i++)
             {
-                e1.DrawLine(dPen, TableLeft + OffsetX * i - _pStepList[0], TableTop, TableLeft + OffsetX * i - _pStepList[0], TableTop + OffsetY * DecCount);
+                g.DrawLine(dPen, TableLeft + OffsetX * i - _pStepList[0], TableTop, TableLeft + OffsetX * i - _pStepList[0], TableTop + OffsetY * DecCount);
             }
 
             if (_formStyle == EqStyle.Fine)
@@ -1539,11 +1539,11 @@ namespace WinCtls
                 // plus one at 20 kHz.
                 for (int i = 0; i < 8; i++) 
                 {
-                    e1.DrawLine(dPen, TableLeft + _pStepList[i] - _pStepList[0], TableTop, TableLeft + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
-                    e1.DrawLine(dPen, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
-                    e1.DrawLine(dPen, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                    g.DrawLine(dPen, TableLeft + _pStepList[i] - _pStepList[0], TableTop, TableLeft + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                    g.DrawLine(dPen, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                    g.DrawLine(dPen, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
                 }
-                e1.DrawLine(dPen, TableLeft + OffsetX * 3, TableTop, TableLeft + OffsetX * 3, TableTop + OffsetY * DecCount);
+                g.DrawLine(dPen, TableLeft + OffsetX * 3, TableTop, TableLeft + OffsetX * 3, TableTop + OffsetY * DecCount);
             }else
             {
                 for (int i = 0; i < 4; i++) 
@@ -1552,30 +1552,30 @@ namespace WinCtls
                     // ×100 counterparts.
                     if(i==0 || i==3)
                     {
-                        e1.DrawLine(dPen, TableLeft + _pStepList[i] - _pStepList[0], TableTop, TableLeft + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
-                        e1.DrawLine(dPen, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
-                        e1.DrawLine(dPen, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                        g.DrawLine(dPen, TableLeft + _pStepList[i] - _pStepList[0], TableTop, TableLeft + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                        g.DrawLine(dPen, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
+                        g.DrawLine(dPen, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop, TableLeft + OffsetX * 2 + _pStepList[i] - _pStepList[0], TableTop + OffsetY * DecCount);
                     }
                     
                 }
             }
             // For MaxFc 40000 the 20 kHz line is drawn here as well, since the rough branch has no
             // line of its own there.
-            if (_maxFc == 40000) e1.DrawLine(dPen, TableLeft + OffsetX * 3, TableTop, TableLeft + OffsetX * 3, TableTop + OffsetY * DecCount);
+            if (_maxFc == 40000) g.DrawLine(dPen, TableLeft + OffsetX * 3, TableTop, TableLeft + OffsetX * 3, TableTop + OffsetY * DecCount);
             
             // Line at 3*OffsetX + _pStepList[0], the 40 kHz position; it is drawn in every mode.
-            e1.DrawLine(dPen, TableLeft + OffsetX * 3 + _pStepList[0], TableTop, TableLeft + OffsetX * 3 + _pStepList[0], TableTop + OffsetY * DecCount);
+            g.DrawLine(dPen, TableLeft + OffsetX * 3 + _pStepList[0], TableTop, TableLeft + OffsetX * 3 + _pStepList[0], TableTop + OffsetY * DecCount);
 
             // Frame: the top and right edges use bPen, the bottom and left edges pen; both follow
             // BrightLineColor.
-            e1.DrawLine(bPen, TableLeft, TableTop, TableLeft + TableWidth, TableTop);
-            e1.DrawLine(pen, TableLeft, TableTop + OffsetY * DecCount, TableLeft + TableWidth, TableTop + OffsetY * DecCount);
-            e1.DrawLine(pen, TableLeft, TableTop, TableLeft, TableTop + OffsetY * DecCount);
-            e1.DrawLine(bPen, TableLeft + TableWidth, TableTop, TableLeft + TableWidth, TableTop + OffsetY * DecCount);
+            g.DrawLine(bPen, TableLeft, TableTop, TableLeft + TableWidth, TableTop);
+            g.DrawLine(pen, TableLeft, TableTop + OffsetY * DecCount, TableLeft + TableWidth, TableTop + OffsetY * DecCount);
+            g.DrawLine(pen, TableLeft, TableTop, TableLeft, TableTop + OffsetY * DecCount);
+            g.DrawLine(bPen, TableLeft + TableWidth, TableTop, TableLeft + TableWidth, TableTop + OffsetY * DecCount);
 
             // Anti-aliasing is switched on only after the grid lines, so it applies to labels,
             // curves and points.
-            e1.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
+            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
 
 
             for (int i = 0; i <= _decCount; i += _tickStept)
@@ -1594,58 +1594,58 @@ namespace WinCtls
                     gainTxt = gain.ToString() + "dB";
                 }
 
-                float fontHeight = e1.MeasureString(gainTxt, m_font).Height;
+                float fontHeight = g.MeasureString(gainTxt, m_font).Height;
                 // Right-aligned in a box that ends 6 pixels left of the table and is centred on
                 // the row line.
                 RectangleF rect = new RectangleF(0, TableTop + OffsetY * i - fontHeight / 2, TableLeft - 6, fontHeight);
-                e1.DrawString(gainTxt, m_font, new SolidBrush(_tickColor), rect, sf);
+                g.DrawString(gainTxt, m_font, new SolidBrush(_tickColor), rect, sf);
             }
 
             // Frequency labels use the same log positions as the grid lines and sit 3 pixels below
             // row 12, with small pixel nudges to centre each text under its line; 40k is drawn
             // only for MaxFc 40000.
-            e1.DrawString("20", m_font, new SolidBrush(_tickColor), new Point((int)TableLeft - 7, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("50", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + _pStepList[3] - _pStepList[0]) - 7, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("100", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1 - _pStepList[0]) - 9, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("200", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1) - 9, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("500", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1 + _pStepList[3] - _pStepList[0]) - 10, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("1k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2 - _pStepList[0]) - 7, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("2k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2) - 7, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("5k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2 + _pStepList[3] - _pStepList[0]) - (int)e1.MeasureString("50k", m_font).Width / 3, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("10k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 3 - _pStepList[0]) - (int)e1.MeasureString("10k", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
-            e1.DrawString("20kHz", m_font, new SolidBrush(_tickColor), new Point(((int)(TableLeft + OffsetX * 3)) - (int)e1.MeasureString("20kHz", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("20", m_font, new SolidBrush(_tickColor), new Point((int)TableLeft - 7, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("50", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + _pStepList[3] - _pStepList[0]) - 7, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("100", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1 - _pStepList[0]) - 9, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("200", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1) - 9, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("500", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 1 + _pStepList[3] - _pStepList[0]) - 10, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("1k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2 - _pStepList[0]) - 7, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("2k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2) - 7, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("5k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 2 + _pStepList[3] - _pStepList[0]) - (int)g.MeasureString("50k", m_font).Width / 3, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("10k", m_font, new SolidBrush(_tickColor), new Point((int)(TableLeft + OffsetX * 3 - _pStepList[0]) - (int)g.MeasureString("10k", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
+            g.DrawString("20kHz", m_font, new SolidBrush(_tickColor), new Point(((int)(TableLeft + OffsetX * 3)) - (int)g.MeasureString("20kHz", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
             if(_maxFc==40000)
-                e1.DrawString("40k", m_font, new SolidBrush(_tickColor), new Point(((int)(TableLeft + OffsetX * 3 + _pStepList[0])) - (int)e1.MeasureString("40k", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
+                g.DrawString("40k", m_font, new SolidBrush(_tickColor), new Point(((int)(TableLeft + OffsetX * 3 + _pStepList[0])) - (int)g.MeasureString("40k", m_font).Width / 2, (int)(TableTop + OffsetY * 12 + 3)));
 
             // Curves go before the points, so the points stay visible on top of the filled area
             // and the lines.
-            DrawCurveList(e1);
-            DrawItems(e1, sf);
+            DrawCurveList(g);
+            DrawItems(g, sf);
 
-            if (_isDrawText) DrawText(e1);
+            if (_isDrawText) DrawText(g);
 
             sf.Alignment = StringAlignment.Near;
-            SizeF size_c = e1.MeasureString(this.Text, _chnFont);
+            SizeF size_c = g.MeasureString(this.Text, _chnFont);
             RectangleF rect_c = new RectangleF(_tableLeft + 10, _tableTop + 10, size_c.Width, size_c.Height);
             // The channel caption comes from Text and is drawn at alpha 50 inside the table's
             // top-left corner.
-            e1.DrawString(this.Text, _chnFont, new SolidBrush(Color.FromArgb(50,_chnColor)), rect_c, sf);
+            g.DrawString(this.Text, _chnFont, new SolidBrush(Color.FromArgb(50,_chnColor)), rect_c, sf);
             sf.Dispose();
 
             if(_allByPass)
             {
-                e1.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+                g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 
                 // The banner text comes from the Bp caption, so SetLableText can change it.
                 using (Font bpFont = new Font("Calibri", 42f, FontStyle.Bold))
                 {
-                    SizeF sizeF = e1.MeasureString(_textList["Bp"], bpFont);
-                    e1.DrawString(_textList["Bp"], bpFont, Brushes.White,
+                    SizeF sizeF = g.MeasureString(_textList["Bp"], bpFont);
+                    g.DrawString(_textList["Bp"], bpFont, Brushes.White,
                         new PointF(TableLeft + (TableWidth - sizeF.Width) / 2, TableTop + (TableHeight / 2 + _eqItemSize.Height)));
                 }
             }
             // The Q handles are drawn last, over everything else.
-            DarwQRec(e1);
+            DarwQRec(g);
         }
 
         
@@ -1848,9 +1848,9 @@ namespace WinCtls
 
             // A left press is resolved in priority order: the current point, a handle on the
             // selected handle's side, any other visible point, any pass handle, and finally the Q
-            // handles. p records the press so the move methods can drag relative to it.
+            // handles. _dragAnchor records the press so the move methods can drag relative to it.
             Point p0 = e.Location;
-            bool flag = false;
+            bool isHit = false;
             if (e.Button == MouseButtons.Left)
             {
                 bool isSelected = false;
@@ -1873,8 +1873,8 @@ namespace WinCtls
                         isSelected = true;
                         _isBtnDown = true;
 
-                        p.X = e.X;
-                        p.Y = e.Y;
+                        _dragAnchor.X = e.X;
+                        _dragAnchor.Y = e.Y;
                         break;
                     }
                 }
@@ -1893,8 +1893,8 @@ namespace WinCtls
                         hlpSelected = true;
                         _isBtnDown = true;
 
-                        p.X = e.X;
-                        p.Y = e.Y;
+                        _dragAnchor.X = e.X;
+                        _dragAnchor.Y = e.Y;
                         break;
                     }
                 }
@@ -1947,9 +1947,9 @@ namespace WinCtls
                             _selectType = Select.Peq;
                             _isBtnDown = true;
 
-                            p.X = e.X;
-                            p.Y = e.Y;
-                            flag = true;
+                            _dragAnchor.X = e.X;
+                            _dragAnchor.Y = e.Y;
+                            isHit = true;
 
                         }
                         else
@@ -1961,7 +1961,7 @@ namespace WinCtls
                     }
                     // EqPressed fires only when a point was hit; otherwise the pass handles are
                     // tried.
-                    if(flag)
+                    if(isHit)
                     {
                         if (EqPressed != null)
                         {
@@ -1969,7 +1969,7 @@ namespace WinCtls
                         }
                     }else
                     {
-                        flag = false;
+                        isHit = false;
                         // A handle that was hit becomes selected and sets _selectType to Hp for H
                         // or Lp for L; handles that were missed are deselected.
                         foreach (HlpItem item in _hlpItems)
@@ -1992,9 +1992,9 @@ namespace WinCtls
                                 _selectType = (item.HorL=="H") ? Select.Hp : Select.Lp;
                                 _isBtnDown = true;
 
-                                p.X = e.X;
-                                p.Y = e.Y;
-                                flag = true;
+                                _dragAnchor.X = e.X;
+                                _dragAnchor.Y = e.Y;
+                                isHit = true;
 
                             }
                             else
@@ -2004,7 +2004,7 @@ namespace WinCtls
                                 this.Invalidate(false);
                             }
                         }
-                        if(flag)
+                        if(isHit)
                         {
                             if (HLpPressed != null)
                             {
@@ -2020,8 +2020,8 @@ namespace WinCtls
                                 _qleft = _recL.Contains(e.Location);//判断是否是左边的
                                 Cursor.Current = Cursors.SizeWE;
                                 _isDownQ = true;
-                                p1.X = e.X;
-                                p1.Y = e.Y;
+                                _qPressPoint.X = e.X;
+                                _qPressPoint.Y = e.Y;
                             }
                         }
                     }
@@ -2036,7 +2036,7 @@ namespace WinCtls
             //这儿有若干种情况，1.当前的拖动结束了，2.选中了控点
 
             Point p0 = e.Location;
-            bool flag=false;
+            bool isHit=false;
             // Releasing any button ends point, handle and Q drags.
             _isBtnDown = false;
             _isDownQ = false;
@@ -2056,7 +2056,7 @@ namespace WinCtls
                         if (item.Rectangle.Contains(p0))
                         {
                             item.MouseState = ControlState.Hover;
-                            flag = true;
+                            isHit = true;
                         }
                         else
                         {
@@ -2068,7 +2068,7 @@ namespace WinCtls
                         if (item.Rectangle.Contains(p0))
                         {
                             item.IsSelect = true;
-                            flag = true;
+                            isHit = true;
                         }else
                         {
                             item.IsSelect = false;
@@ -2076,7 +2076,7 @@ namespace WinCtls
                     }
                 }
 
-                if (flag)
+                if (isHit)
                 {
                     if (EqMouseUp != null)
                     {
@@ -2090,10 +2090,10 @@ namespace WinCtls
                     foreach(HlpItem item in _hlpItems)
                     {
                         if (item.Rectangle.Contains(p0))
-                            flag = true;
+                            isHit = true;
                     }
 
-                    if(flag)
+                    if(isHit)
                     {
                         if (HlpMouseUp != null)
                         {
@@ -2673,10 +2673,11 @@ namespace WinCtls
             float y0 = TableTop + rot;
             float y1 = TableTop + rot1;
 
-            // The centre moves by the pointer's travel since p. Because p is reset to the new
-            // centre below, after the first move the centre follows the pointer directly.
-            float x = rect.X + e.X - p.X + rect.Width / 2;
-            float y = rect.Y + e.Y - p.Y + rect.Height / 2;
+            // The centre moves by the pointer's travel since _dragAnchor. Because the anchor is
+            // reset to the new centre below, after the first move the centre follows the pointer
+            // directly.
+            float x = rect.X + e.X - _dragAnchor.X + rect.Width / 2;
+            float y = rect.Y + e.Y - _dragAnchor.Y + rect.Height / 2;
 
             if (x < l) x = l;
             if (x > r) x = r;
@@ -2736,8 +2737,8 @@ namespace WinCtls
             this.Invalidate(false);
 
             // The anchor becomes the new centre for the next move.
-            p.X = rect.X + rect.Width / 2;
-            p.Y = rect.Y + rect.Height / 2;
+            _dragAnchor.X = rect.X + rect.Width / 2;
+            _dragAnchor.Y = rect.Y + rect.Height / 2;
 
             if (PeqMoved == null) return;
             PeqMoved(this, e);
@@ -2759,7 +2760,7 @@ namespace WinCtls
             float r = TableLeft + (OffsetX * 3) + _pStepList[0];
             if (_maxFc == 20000) r = TableLeft + (OffsetX * 3);
 
-            float x = rect.X + e.X - p.X + rect.Width / 2;
+            float x = rect.X + e.X - _dragAnchor.X + rect.Width / 2;
 
             if (x < l) x = l;
             if (x > r) x = r;
@@ -2798,32 +2799,32 @@ namespace WinCtls
             
 
             rect.X = x - rect.Width / 2;
-            float x0 = 20;
+            float fc = 20;
             float f = (x - TableLeft);
             
-            // Same inverse mapping as MoveEqItem. At the left edge x0 keeps its starting value of
+            // Same inverse mapping as MoveEqItem. At the left edge fc keeps its starting value of
             // 20 Hz; other results are capped at _maxFc and stored as ushort.
             if(f != 0)
             {
                 float rate = (OffsetX * 3 + _pStepList[0]) / f;
                 if (_maxFc == 20000) rate = (OffsetX * 3) / f;
                 float rr = (float)Math.Log(_maxFc / 20, 2);
-                x0 = (float)Math.Pow(2f, rr / rate) * 20f;
+                fc = (float)Math.Pow(2f, rr / rate) * 20f;
                 string s = "0.".PadRight(FcPlaces + 2, '0');
 
-                x0 = (float)Convert.ToDecimal(x0.ToString(s));
-                if (x0 > _maxFc) x0 = _maxFc;
+                fc = (float)Convert.ToDecimal(fc.ToString(s));
+                if (fc > _maxFc) fc = _maxFc;
             }
             
             
             // H writes index 0 and L index 1 of _mainHLpList.
             if (item.HorL == "H")
             {
-                _mainHLpList[0].Fc = Convert.ToUInt16(x0);
+                _mainHLpList[0].Fc = Convert.ToUInt16(fc);
             }
             else
             {
-                _mainHLpList[1].Fc = Convert.ToUInt16(x0);
+                _mainHLpList[1].Fc = Convert.ToUInt16(fc);
             }
 
 
@@ -2834,8 +2835,8 @@ namespace WinCtls
 
             this.Invalidate(false);
 
-            p.X = rect.X + rect.Width / 2;
-            p.Y = rect.Y + rect.Width / 2;
+            _dragAnchor.X = rect.X + rect.Width / 2;
+            _dragAnchor.Y = rect.Y + rect.Width / 2;
 
             if (HlpMoved == null) return;
             HlpMoved(this, e);
