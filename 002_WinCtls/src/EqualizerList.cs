@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Linq;
-using System.Windows.Forms.Design;
 
 namespace WinCtls
 {
