@@ -300,8 +300,7 @@ namespace AppClient
         private static void InitSensitivity(UInt16 proId, DevMess dm, System.Data.DataRow[] drs)
         {
             Dictionary<UInt16, string> proCode = new Dictionary<ushort, string>();
-            string str = AppCommon.GetText("C0029");
-            string[] texts = str.Split(';');
+            string[] texts = AppCommon.GetText("C0029").Split(';');
             foreach (string t in texts)
             {
                 string[] strArr = t.Split(':');
@@ -372,8 +371,6 @@ namespace AppClient
             // such as power and input source, take no preset index.
             AmFunBuild.ChDelayMultiGet(CSysMess.Dm.DevInfo.ProId, pindex, (byte)CSysMess.Dm.DelayList.Keys.Count, false, ref dat);
             datQueue.Enqueue(dat);
-            string t = string.Empty;
-            t = CCommon.ByteToString(dat, dat.Length);
             AmFunBuild.ChDelayModeGet(CSysMess.Dm.DevInfo.ProId, pindex, false, ref dat);
             datQueue.Enqueue(dat);
 
@@ -797,7 +794,7 @@ namespace AppClient
             // above throw, and this method does not catch it.
             foreach (var key in CSysMess.Dm.MixList[chn].Keys)
             {
-                CSysMess.Dm.MixList[chn][key].Gain = (byte)0;
+                CSysMess.Dm.MixList[chn][key].Gain = 0;
                 if (dicDef.ContainsKey(key))
                 {
                     CSysMess.Dm.MixList[chn][key].Gain = dicDef[key];
@@ -1193,10 +1190,9 @@ namespace AppClient
                         byte[] dat = new byte[fs.Length];
                         fs.Read(dat, 0, (int)fs.Length);
                         fs.Close();
-                        object obj = ObjHelper.DeserializeObject(dat);
                         // If the file holds another type, as gives null, the next line throws into
                         // the catch, and the port and language values are not copied.
-                        CSysMess.SystemSet = obj as SystemSet;
+                        CSysMess.SystemSet = ObjHelper.DeserializeObject(dat) as SystemSet;
                         // AppLanguage 0 selects English; any other value selects Chinese.
                         if (CSysMess.SystemSet.AppLanguage == 0)
                             LanguageHelper.AppLanguage = LanguageHelper.Language.ENGLISH;
@@ -1402,8 +1398,7 @@ namespace AppClient
 
             var the = CSysMess.TextDt.Select("frm='Control'" + " and " + "cname='" + textIndex + "' and texttype=2");
             if (the.Length == 0) return msg;
-            string txt = "ctext";
-            msg = the[0][txt].ToString();
+            msg = the[0]["ctext"].ToString();
             return msg;
         }
         /// <summary>
@@ -1417,8 +1412,7 @@ namespace AppClient
 
             var the = CSysMess.TextDt.Select("frm='" + frm + "'" + " and " + "cname='" + textIndex + "'");
             if (the.Length == 0) return msg;
-            string txt = "ctext";
-            msg = the[0][txt].ToString();
+            msg = the[0]["ctext"].ToString();
             return msg;
         }
         /// <summary>
@@ -1454,9 +1448,9 @@ namespace AppClient
         /// </summary>
         public static void SetMenuText(MyContextMenuStrip menu)
         {
-            byte eMCn = (byte)10;
-            byte site = (byte)10;
-            byte side = (byte)10;
+            byte eMCn = 10;
+            byte site = 10;
+            byte side = 10;
             foreach (var item in menu.Items)
             {
                 ToolStripMenuItem i_item = item as ToolStripMenuItem;
@@ -1833,8 +1827,7 @@ namespace AppClient
                     v = currentV / 1000 * 340 * 100 * 0.3937008f;
                     break;
             }
-            float f = (float)Math.Round(v, 2);
-            return f;
+            return (float)Math.Round(v, 2);
         }
 
         /// <summary>
@@ -1863,8 +1856,7 @@ namespace AppClient
                     v = currentV / 0.3937008f / 100 / 340 * 1000;
                     break;
             }
-            float f = (float)Math.Round(v, 2);
-            return f;
+            return (float)Math.Round(v, 2);
         }
 
         /// <summary>
