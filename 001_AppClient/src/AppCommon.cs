@@ -204,9 +204,9 @@ namespace AppClient
                         // "Out2-Out3", Out0-Out1 gets 0 and Out2-Out3 gets 1. Every pair starts in
                         // state 0.
                         var brgIndex = Array.IndexOf(brgs, chne);
-                        byte themod = brgIndex >= 0 ? (byte)1 : (byte)0;
+                        byte enabled = brgIndex >= 0 ? (byte)1 : (byte)0;
 
-                        dm.BridEnableList.Add(chne, themod);
+                        dm.BridEnableList.Add(chne, enabled);
                         dm.BridStateList.Add(chn1 + "-" + chn2, 0);
                     }
                 }
@@ -322,9 +322,9 @@ namespace AppClient
                 DicInputs.Add(byte.Parse(dsrc[0]), dsrc[1]);
             }
 
-            string[] str2 = proCode[proId].Split('|');
+            string[] specs = proCode[proId].Split('|');
             Dictionary<string, string> insrc = new Dictionary<string, string>();
-            foreach (var s in str2)
+            foreach (var s in specs)
             {
                 string[] dsrc = s.Split('-');
                 insrc.Add(dsrc[0], dsrc[1]);
@@ -332,13 +332,13 @@ namespace AppClient
 
             // Group 1 must exist. Its names become the sensitivity keys, and BuildMcuPreset later
             // parses the number after "In" as an array index.
-            var tem = DicInputs[1].Split(',');
+            var names = DicInputs[1].Split(',');
             var stv = drs[0]["stv"].ToString();
-            foreach (var k in tem)
+            foreach (var k in names)
             {
-                M_sensitivity temp = new M_sensitivity();
-                temp.Value = byte.Parse(stv);
-                dm.SensitivityList.Add(k, temp);
+                M_sensitivity sensitivity = new M_sensitivity();
+                sensitivity.Value = byte.Parse(stv);
+                dm.SensitivityList.Add(k, sensitivity);
             }
         }
 
@@ -1110,11 +1110,11 @@ namespace AppClient
             if (sp == 0xff) return echn;
             // Side 1 searches for side 2, and any other side searches for side 1. Example: Out2
             // with site 0, side 1 and spk 1 searches for site 0, side 2, spk 1.
-            byte s = 1;
+            byte otherSide = 1;
             if (side == 3) return echn;
             if (side == 1)
-                s = 2;
-            var chns1 = OutSetDt.Select("site='" + site.ToString() + "' and side='" + s.ToString() + "' and spk='" + sp.ToString() + "'");
+                otherSide = 2;
+            var chns1 = OutSetDt.Select("site='" + site.ToString() + "' and side='" + otherSide.ToString() + "' and spk='" + sp.ToString() + "'");
             if (chns1.Length == 0) return echn;
             echn = chns1[0]["chn"].ToString();
             return echn;
@@ -1396,9 +1396,9 @@ namespace AppClient
             if (CSysMess.TextDt == null) return msg;
 
 
-            var the = CSysMess.TextDt.Select("frm='Control'" + " and " + "cname='" + textIndex + "' and texttype=2");
-            if (the.Length == 0) return msg;
-            msg = the[0]["ctext"].ToString();
+            var drs = CSysMess.TextDt.Select("frm='Control'" + " and " + "cname='" + textIndex + "' and texttype=2");
+            if (drs.Length == 0) return msg;
+            msg = drs[0]["ctext"].ToString();
             return msg;
         }
         /// <summary>
@@ -1410,9 +1410,9 @@ namespace AppClient
             if (CSysMess.TextDt == null) return msg;
 
 
-            var the = CSysMess.TextDt.Select("frm='" + frm + "'" + " and " + "cname='" + textIndex + "'");
-            if (the.Length == 0) return msg;
-            msg = the[0]["ctext"].ToString();
+            var drs = CSysMess.TextDt.Select("frm='" + frm + "'" + " and " + "cname='" + textIndex + "'");
+            if (drs.Length == 0) return msg;
+            msg = drs[0]["ctext"].ToString();
             return msg;
         }
         /// <summary>
@@ -1448,8 +1448,8 @@ namespace AppClient
         /// </summary>
         public static void SetMenuText(MyContextMenuStrip menu)
         {
-            byte eMCn = 10;
             byte site = 10;
+            byte spk = 10;
             byte side = 10;
             foreach (var item in menu.Items)
             {
@@ -1461,30 +1461,30 @@ namespace AppClient
                     continue;
                 }
                 // Example: top item "m_0_1" gets its label from SetMenuName(0, 1).
-                eMCn = Convert.ToByte(nros[1]);
+                site = Convert.ToByte(nros[1]);
                 side = Convert.ToByte(nros[2]);
-                site = 10;
-                i_item.Text = SetMenuName(eMCn, side);
+                spk = 10;
+                i_item.Text = SetMenuName(site, side);
                 foreach (ToolStripMenuItem subItem in i_item.DropDownItems)
                 {
                     string[] mnros = subItem.Name.Split('_');
                     // When the sub-item's third part is 8 or 9, it is passed as SetName's last
                     // argument and the fourth part becomes the side. Otherwise the third part is
                     // the side and the fourth part is the last argument. Example: "s_0_8_2" calls
-                    // SetName(eMCn, 2, 8).
+                    // SetName(site, 2, 8).
                     side = Convert.ToByte(mnros[2]);
                     if (side == 8 || side == 9)
                     {
-                        site = side;
+                        spk = side;
                         side = Convert.ToByte(mnros[3]);
                     }
                     else
                     {
                         side = Convert.ToByte(mnros[2]);
-                        site = Convert.ToByte(mnros[3]);
+                        spk = Convert.ToByte(mnros[3]);
                     }
 
-                    subItem.Text = SetName(eMCn, side, site);
+                    subItem.Text = SetName(site, side, spk);
                 }
             }
         }
