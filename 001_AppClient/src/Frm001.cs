@@ -663,7 +663,7 @@ namespace AppClient
             // Maps the control's right edge from strip pixels to bar units. With Maximum 842 and a
             // strip width of 2120, r ≈ 0.397. Out10's right edge at 1164 then gives a value of
             // 462.
-            float r = (float)uiBar.Maximum / (float)pnl_Ch.Width;
+            float r = (float)uiBar.Maximum / pnl_Ch.Width;
  
            int value= Convert.ToInt32(outctr.Right * r);
             if (value > uiBar.Maximum) value= uiBar.Maximum;
@@ -683,9 +683,9 @@ namespace AppClient
             byte site = byte.Parse(fcary[1]);
             byte side = byte.Parse(fcary[2]);
             byte spk = byte.Parse(fcary[3]);
-            DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side = (byte)(side == 8 || side == 9 ? spk : side);
+            DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side = side == 8 || side == 9 ? spk : side;
             DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site = site;
-            DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk = (byte)(side == 8 || side == 9 ? side : spk);
+            DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk = side == 8 || side == 9 ? side : spk;
             // The matching OutSetDt row is updated too, because item_MouseEnter checks for taken
             // roles against this table.
             DataRow[] dr = AppCommon.OutSetDt.Select("chn='" + ctr.Name + "'");
@@ -719,13 +719,13 @@ namespace AppClient
             }
             else
             {
-                DevOpt.CSysMess.Dm.HpList[ctr.Name].Bypass =(byte)1;
+                DevOpt.CSysMess.Dm.HpList[ctr.Name].Bypass = 1;
                 DevOpt.CSysMess.Dm.HpList[ctr.Name].Fc = 20;
-                DevOpt.CSysMess.Dm.HpList[ctr.Name].Type = (byte)1;
+                DevOpt.CSysMess.Dm.HpList[ctr.Name].Type = 1;
 
-                DevOpt.CSysMess.Dm.LpList[ctr.Name].Bypass = (byte)1;
+                DevOpt.CSysMess.Dm.LpList[ctr.Name].Bypass = 1;
                 DevOpt.CSysMess.Dm.LpList[ctr.Name].Fc = maxfc;
-                DevOpt.CSysMess.Dm.LpList[ctr.Name].Type = (byte)1;
+                DevOpt.CSysMess.Dm.LpList[ctr.Name].Type = 1;
             }
             byte[] write = null;
             byte ich = byte.Parse(ctr.Name.Replace("Out", ""));
@@ -773,13 +773,13 @@ namespace AppClient
             dr[0]["spk"] = DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk;
             dr[0]["text"] = dr[0]["text"] = AppCommon.SetOutName(DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk);
 
-            DevOpt.CSysMess.Dm.HpList[ctr.Name].Bypass = (byte)1;
+            DevOpt.CSysMess.Dm.HpList[ctr.Name].Bypass = 1;
             DevOpt.CSysMess.Dm.HpList[ctr.Name].Fc = 20;
-            DevOpt.CSysMess.Dm.HpList[ctr.Name].Type = (byte)1;
+            DevOpt.CSysMess.Dm.HpList[ctr.Name].Type = 1;
 
-            DevOpt.CSysMess.Dm.LpList[ctr.Name].Bypass = (byte)1;
+            DevOpt.CSysMess.Dm.LpList[ctr.Name].Bypass = 1;
             DevOpt.CSysMess.Dm.LpList[ctr.Name].Fc = 20000;
-            DevOpt.CSysMess.Dm.LpList[ctr.Name].Type = (byte)1;
+            DevOpt.CSysMess.Dm.LpList[ctr.Name].Type = 1;
             byte[] write = null;
             byte ich = byte.Parse(ctr.Name.Replace("Out", ""));
             foreach (string  key in DevOpt.CSysMess.Dm.MixList[ctr.Name].Keys)
@@ -1161,12 +1161,12 @@ namespace AppClient
             foreach (string outch in DevOpt.CSysMess.Dm.HpList.Keys)
             {
                 ich = byte.Parse(outch.Replace("Out", ""));
-                DevOpt.CSysMess.Dm.HpList[outch].Type = (byte)1;
-                DevOpt.CSysMess.Dm.HpList[outch].Bypass = (byte)1;
+                DevOpt.CSysMess.Dm.HpList[outch].Type = 1;
+                DevOpt.CSysMess.Dm.HpList[outch].Bypass = 1;
                 DevOpt.CSysMess.Dm.HpList[outch].Fc = 20;
 
-                DevOpt.CSysMess.Dm.LpList[outch].Type = (byte)1;
-                DevOpt.CSysMess.Dm.LpList[outch].Bypass = (byte)1;
+                DevOpt.CSysMess.Dm.LpList[outch].Type = 1;
+                DevOpt.CSysMess.Dm.LpList[outch].Bypass = 1;
                 DevOpt.CSysMess.Dm.LpList[outch].Fc = 20000;
                 foreach (string key in DevOpt.CSysMess.Dm.MixList[outch].Keys)
                 {
@@ -1178,9 +1178,9 @@ namespace AppClient
                 _datalist.Enqueue(write);
                 DevOpt.AmFunBuild.ChLpSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.LpList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
-                DevOpt.CSysMess.Dm.OutModeList[outch].Site = (byte)0;
-                DevOpt.CSysMess.Dm.OutModeList[outch].Side = (byte)0;
-                DevOpt.CSysMess.Dm.OutModeList[outch].Spk = (byte)0;
+                DevOpt.CSysMess.Dm.OutModeList[outch].Site = 0;
+                DevOpt.CSysMess.Dm.OutModeList[outch].Side = 0;
+                DevOpt.CSysMess.Dm.OutModeList[outch].Spk = 0;
                 DataRow[] drow = AppCommon.OutSetDt.Select("chn='" + outch + "'");
                 drow[0]["Site"] = 0;
                 drow[0]["Side"] = 0;
