@@ -368,8 +368,7 @@ namespace AppClient
         private void uiBar_ValueChanged(object sender, EventArgs e)
         {
             int offx = uiBar.Value - sval;
-            int vel = pnl_Ch.Left - offx;
-            pnl_Ch.Left = vel;
+            pnl_Ch.Left -= offx;
             sval = uiBar.Value;
         }
 
@@ -694,7 +693,7 @@ namespace AppClient
             dr[0]["spk"] = DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk;
             // The label comes from AppCommon.SetOutName, using the new site, side and speaker
             // values.
-            dr[0]["text"] = dr[0]["text"] = AppCommon.SetOutName(DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk);
+            dr[0]["text"] = AppCommon.SetOutName(DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk);
 
              DataRow[] dtrow = AppCommon.DeviceDt.Select("proid='" + DevOpt.CSysMess.Dm.DevInfo.ProId.ToString() + "'");
             // Without a device row for the product id, the method stops here. The model and the
@@ -771,7 +770,7 @@ namespace AppClient
             dr[0]["site"] = DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site;
             dr[0]["side"] = DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side;
             dr[0]["spk"] = DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk;
-            dr[0]["text"] = dr[0]["text"] = AppCommon.SetOutName(DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk);
+            dr[0]["text"] = AppCommon.SetOutName(DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Site, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Side, DevOpt.CSysMess.Dm.OutModeList[ctr.Name].Spk);
 
             DevOpt.CSysMess.Dm.HpList[ctr.Name].Bypass = 1;
             DevOpt.CSysMess.Dm.HpList[ctr.Name].Fc = 20;
@@ -1047,10 +1046,7 @@ namespace AppClient
             foreach (ToolStripMenuItem item in pitem.DropDownItems)
             {
                 string[] aryitem = item.Name.Split('_');
-                byte site1 = byte.Parse(aryitem[1]);
-                byte side1 = byte.Parse(aryitem[2]);
                 byte ispk1 = byte.Parse(aryitem[3]);
-                string text = item.Text;
                 switch (Fc)
                 {
                     case 4:
@@ -1157,7 +1153,6 @@ namespace AppClient
             _datalist.Clear();
             byte[] write = null;
             byte ich = byte.Parse(_chn.Replace("Out", ""));
-            int i = 0;
             foreach (string outch in DevOpt.CSysMess.Dm.HpList.Keys)
             {
                 ich = byte.Parse(outch.Replace("Out", ""));
@@ -1188,7 +1183,6 @@ namespace AppClient
                 drow[0]["text"] = AppCommon.SetOutName(0, 0, 0);
                 DevOpt.AmFunBuild.OutModeSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.OutModeList[outch], send: false, data: ref write);
                 _datalist.Enqueue(write);
-                i++;
             }
             ClearLink();
             AppCommon.RefreshOutMode();
@@ -1241,8 +1235,7 @@ namespace AppClient
             foreach (Form frm in Application.OpenForms)
             {
                 if (frm.Name != "FrmMain") continue;
-                FrmMain frm0 = frm as FrmMain;
-                return frm0;
+                return frm as FrmMain;
             }
 
             return null;
