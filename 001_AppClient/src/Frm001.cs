@@ -173,13 +173,13 @@ namespace AppClient
                     string chn1 = "Out" + (ich - 1);
 
                     string chn = "Out" + ich;
-                    string chn2 = chn1 + "-" + chn;
-                    if (!DevOpt.CSysMess.Dm.BridStateList.ContainsKey(chn2))
+                    string brgchn = chn1 + "-" + chn;
+                    if (!DevOpt.CSysMess.Dm.BridStateList.ContainsKey(brgchn))
                     {
                         continue;
                     }
                     string proid = DevOpt.CSysMess.Dm.DevInfo.ProId.ToString();
-                    string brg = DevOpt.CSysMess.Dm.BridStateList[chn2].ToString();
+                    string brg = DevOpt.CSysMess.Dm.BridStateList[brgchn].ToString();
                     DataRow[] bgrows = AppCommon.PowerDt.Select("proid='" + proid + "' and brg='" + brg + "'");
                     if (bgrows.Length == 0)
                     {
@@ -480,9 +480,9 @@ namespace AppClient
                 DevOpt.AmFunBuild.ChGainSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.ChGainList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
                 //混音
-                foreach (string ich01 in DevOpt.CSysMess.Dm.MixList[chn0].Keys.ToArray())
+                foreach (string key in DevOpt.CSysMess.Dm.MixList[chn0].Keys.ToArray())
                 {
-                    DevOpt.CSysMess.Dm.MixList[chn1][ich01].Gain = DevOpt.CSysMess.Dm.MixList[chn0][ich01].Gain;
+                    DevOpt.CSysMess.Dm.MixList[chn1][key].Gain = DevOpt.CSysMess.Dm.MixList[chn0][key].Gain;
                 }
                 DevOpt.AmFunBuild.MixSet(DevOpt.CSysMess.Dm.DevInfo.ProId, DevOpt.CSysMess.Dm.PstInfo.Current, ich, DevOpt.CSysMess.Dm.MixList[chn1], send: false, data: ref write);
                 _datalist.Enqueue(write);
@@ -1046,26 +1046,26 @@ namespace AppClient
             foreach (ToolStripMenuItem item in pitem.DropDownItems)
             {
                 string[] aryitem = item.Name.Split('_');
-                byte ispk1 = byte.Parse(aryitem[3]);
+                byte spk = byte.Parse(aryitem[3]);
                 switch (Fc)
                 {
                     case 4:
-                        if (ispk1 == 7 || ispk1 == 6) item.Enabled = false;
+                        if (spk == 7 || spk == 6) item.Enabled = false;
                         break;
                     case 7:
-                        if (ispk1 != 7) item.Enabled = false;
+                        if (spk != 7) item.Enabled = false;
                         break;
                     case 6:
-                        if (ispk1 == 4 || ispk1 == 2 || ispk1 == 3 || ispk1 == 7) item.Enabled = false;
+                        if (spk == 4 || spk == 2 || spk == 3 || spk == 7) item.Enabled = false;
                         break;
                     case 2:
-                        if (ispk1 == 6 || ispk1 == 3 || ispk1 == 7) item.Enabled = false;
+                        if (spk == 6 || spk == 3 || spk == 7) item.Enabled = false;
                         break;
                     case 3:
-                        if (ispk1 == 2 || ispk1 == 6 || ispk1 == 1 ||ispk1 == 7) item.Enabled = false;
+                        if (spk == 2 || spk == 6 || spk == 1 ||spk == 7) item.Enabled = false;
                         break;
                     case 1:
-                        if (ispk1 == 3 || ispk1 == 7) item.Enabled = false; break;
+                        if (spk == 3 || spk == 7) item.Enabled = false; break;
                 }
             }
         }
