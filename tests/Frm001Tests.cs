@@ -63,12 +63,12 @@ namespace Tests
             Assert.Equal("Out2", F<string>("_chn"));
             Assert.True(Ch(2).Actived && !Ch(0).Actived);
             Assert.Equal("Out2", ((Frm004)AppCommon.OpenForm["Frm004"]).Chn);
-            _app.Do(() => App.Click(App.Field(Ch(2), "_btn")));
+            _app.Do(() => App.Click(App.Field(Ch(2), "btn_Mute")));
             _app.Saw("0x0301: 00-02-00-00-01-00");
-            Assert.True(App.Field<SelectButton>(Ch(2), "_btn").Selected);
-            _app.Do(() => App.Click(App.Field(Ch(2), "_btn")));
+            Assert.True(App.Field<SelectButton>(Ch(2), "btn_Mute").Selected);
+            _app.Do(() => App.Click(App.Field(Ch(2), "btn_Mute")));
             _app.Saw("0x0301: 00-02-00-00-00-00");
-            Assert.False(App.Field<SelectButton>(Ch(2), "_btn").Selected);
+            Assert.False(App.Field<SelectButton>(Ch(2), "btn_Mute").Selected);
         }
 
         [Fact]

@@ -27,7 +27,7 @@ namespace AppClient
         public event EventHandler MuteClick = null;
         WinCtls.MyBaseButton btn_OutText;
         WinCtls.MyBaseButton btn_Text;
-        SelectButton _btn = null;
+        SelectButton btn_Mute = null;
         SelectButton lbl_Power = null;
         byte _mute = 0; bool _actived = false;
         bool _linked = false;
@@ -38,20 +38,20 @@ namespace AppClient
             // size and are added into btn_Text, which is null until then.
             this.InitializeComponent();
 
-            _btn = new SelectButton();
-            _btn.NormalImage = global::AppClient.Properties.Resources.Unmute;
-            _btn.NormalHoverImage = global::AppClient.Properties.Resources.Unmute;
-            _btn.SelectedImage = global::AppClient.Properties.Resources.mute;
-            _btn.SelectHoverImage = global::AppClient.Properties.Resources.mute;
+            btn_Mute = new SelectButton();
+            btn_Mute.NormalImage = global::AppClient.Properties.Resources.Unmute;
+            btn_Mute.NormalHoverImage = global::AppClient.Properties.Resources.Unmute;
+            btn_Mute.SelectedImage = global::AppClient.Properties.Resources.mute;
+            btn_Mute.SelectHoverImage = global::AppClient.Properties.Resources.mute;
             // At the designer height of 22 the toggle is 20 high and sits 1 pixel down, inside the
             // button's edge.
-            _btn.Height = btn_Text.Height - 2;
-            _btn.SizeMode = PictureBoxSizeMode.CenterImage;
-            _btn.Width = global::AppClient.Properties.Resources.mute.Width;
-            _btn.Top = 1;
-            _btn.Left = 7;
-            _btn.Click += new EventHandler(btn_Mute_Click);
-            btn_Text.Controls.Add(_btn);
+            btn_Mute.Height = btn_Text.Height - 2;
+            btn_Mute.SizeMode = PictureBoxSizeMode.CenterImage;
+            btn_Mute.Width = global::AppClient.Properties.Resources.mute.Width;
+            btn_Mute.Top = 1;
+            btn_Mute.Left = 7;
+            btn_Mute.Click += new EventHandler(btn_Mute_Click);
+            btn_Text.Controls.Add(btn_Mute);
 
             lbl_Power = new SelectButton();
             lbl_Power.Size = new Size(32, 14);
@@ -79,8 +79,8 @@ namespace AppClient
             set
             {
                 _mute = value;
-                if (_mute == 0) _btn.Selected = false;
-                else _btn.Selected = true;
+                if (_mute == 0) btn_Mute.Selected = false;
+                else btn_Mute.Selected = true;
             }
         }
         public string ChText { get { return btn_Text.Text; } set { btn_Text.Text = value; } }
