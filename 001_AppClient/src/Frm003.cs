@@ -287,12 +287,12 @@ namespace AppClient
             // Chn refreshes this form, and the same channel is then pushed to Frm002, Frm001 and
             // Frm004, which must all be registered in AppCommon.OpenForm.
             Chn = spk.Channel;
-            Frm002 fm = AppCommon.OpenForm["Frm002"] as Frm002;
-            fm.Chn = Chn;
-            Frm001 fm1 = AppCommon.OpenForm["Frm001"] as Frm001;
-            fm1.Chn = Chn;
-            Frm004 fm2 = AppCommon.OpenForm["Frm004"] as Frm004;
-            fm2.Chn = Chn;
+            Frm002 f002 = AppCommon.OpenForm["Frm002"] as Frm002;
+            f002.Chn = Chn;
+            Frm001 f001 = AppCommon.OpenForm["Frm001"] as Frm001;
+            f001.Chn = Chn;
+            Frm004 f004 = AppCommon.OpenForm["Frm004"] as Frm004;
+            f004.Chn = Chn;
             spk.SetFouse();
         }
         /// <summary>

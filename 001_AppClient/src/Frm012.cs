@@ -49,14 +49,14 @@ namespace AppClient
             // and no scrollbar.
             pnl.Dock = DockStyle.Fill;
             uiBar.Visible = false;
-            int width = 78, height = 457;
-            // width is the height of one channel row and height the width of one column, in a
+            int rowHeight = 78, colWidth = 457;
+            // rowHeight is the height of one channel row and colWidth the width of one column, in a
             // 1278x633 design space; the horizontal gap is (1278 - 2*457)/3 = 121, giving columns
             // at x 121 and 121*2+457 = 699.
             int wds = 1278, hts = 633;
 
             //宽
-            int xx = (wds - height * 2) / 3;
+            int xx = (wds - colWidth * 2) / 3;
 
             //高
             int rw = cnt / 2;
@@ -64,7 +64,7 @@ namespace AppClient
             if (cnt % 2 != 0) rw++;
             // Equal vertical gap above, between and below rows; for 8 channels (633-4*78)/5 = 64,
             // so rows start at 64, 206, 348 and 490.
-            int yy = (hts - rw * width) / (rw + 1);
+            int yy = (hts - rw * rowHeight) / (rw + 1);
 
             //20路 代滚屏
             if (cnt == 20) {
@@ -92,7 +92,7 @@ namespace AppClient
                 mbar.CmText = AppCommon.GetText("C0039");
                 mbar.InText = AppCommon.GetText("C0040");
                 mbar.MsText = AppCommon.GetText("C0038");
-                mbar.Height = width;
+                mbar.Height = rowHeight;
 
                 // These two product IDs cap the delay at 1000; every other device gets 2500.
                 if (CSysMess.Dm.DevInfo.ProId == 61767 || CSysMess.Dm.DevInfo.ProId == 61857)
@@ -106,8 +106,8 @@ namespace AppClient
                 
                 // Even positions go in the left column and odd ones in the right; tg/2 picks the
                 // row, so CH 1 and CH 2 share the first row.
-                mbar.Left = tg % 2 == 0 ? xx : xx * 2 + height;
-                mbar.Top = yy + (width + yy) * (tg / 2);                
+                mbar.Left = tg % 2 == 0 ? xx : xx * 2 + colWidth;
+                mbar.Top = yy + (rowHeight + yy) * (tg / 2);                
                 // Records width:height:left:top:font size at design scale, before scaling, and
                 // hands it to AppCommon.SetTag.
                 mbar.Tag = mbar.Width.ToString() + ":" + mbar.Height.ToString() + ":" + mbar.Left.ToString() + ":" + mbar.Top.ToString() + ":" + mbar.Font.Size.ToString();
@@ -305,8 +305,8 @@ namespace AppClient
             // pnl.Top from 0 to -10. Because the delta is taken against sval, a second call for
             // the same value, as happens with this handler attached both here and in the designer,
             // moves nothing.
-            int height = uiBar.Value - sval;                 
-            pnl.Top = pnl.Top - height;
+            int delta = uiBar.Value - sval;                 
+            pnl.Top = pnl.Top - delta;
             sval = uiBar.Value;
         }
 

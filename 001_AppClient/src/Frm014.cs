@@ -35,12 +35,12 @@ namespace AppClient
         private void InitiCtr() {
             // Width is read while pnl is still docked to fill, then kept after undocking so the
             // panel can grow taller than the window.
-            int l = pnl.Width;
+            int width = pnl.Width;
 
             pnl.Dock = DockStyle.None;
             pnl.Height = 0;
             pnl.Top = 0;
-            pnl.Width = l;
+            pnl.Width = width;
 
             //机型配置
             Dictionary<ushort, string> Nsi = new Dictionary<ushort, string>();
@@ -63,7 +63,7 @@ namespace AppClient
             int ii = int.Parse(iDrr[0]["innum"].ToString() );
 
             pnl.Controls.Clear();
-            int height = 10;
+            int gap = 10;
             _inputs.Clear();
             // The inputs column holds "key:names" pairs separated by '|'; the comma-separated
             // names under key 1 become the controls.
@@ -96,21 +96,21 @@ namespace AppClient
                 _sctr.Vallist = _lst;
                 _sctr.Stv = CSysMess.Dm.SensitivityList[_s].Value;                
                 // Rows are 10 apart: with a control height of 40, tops are 10, 60 and 110.
-                _sctr.Top = height + (_sctr.Height + height) * cnt;
+                _sctr.Top = gap + (_sctr.Height + gap) * cnt;
                 _sctr.Left = (this.Width - _sctr.Width) / 2;
                 _sctr.ValueChanged += new EventHandler(stv_ValueChanged);
                 pnl.Controls.Add(_sctr);
 
-                pnl.Height += _sctr.Height + height;
+                pnl.Height += _sctr.Height + gap;
                 // The form grows by one row until that would pass 700 pixels; from then on ph is
                 // set and later rows only extend pnl, which is then reached by scrolling.
-                if ((this.Height + _sctr.Height + height) > 700)
+                if ((this.Height + _sctr.Height + gap) > 700)
                 {
                     ph = true;
                 }
                 else
                 {
-                    this.Height += _sctr.Height + height;
+                    this.Height += _sctr.Height + gap;
                 }
                 cnt++;
             }
@@ -139,8 +139,8 @@ namespace AppClient
         {
             // Moves pnl by the change since the last applied value held in sval, e.g. 0 to 10
             // lifts pnl.Top by 10.
-            int height = uiBar.Value - sval;
-            pnl.Top = pnl.Top - height;
+            int delta = uiBar.Value - sval;
+            pnl.Top = pnl.Top - delta;
             sval = uiBar.Value;
         }
 

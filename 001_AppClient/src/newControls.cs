@@ -520,8 +520,8 @@ namespace AppClient
         void item_Click(object sender, EventArgs e)
         {
             var btn = sender as ToolStripMenuItem;
-            var procName = btn.Name.Split(new char[] { '_' });
-            _stv = byte.Parse(procName[1]);
+            var nameParts = btn.Name.Split(new char[] { '_' });
+            _stv = byte.Parse(nameParts[1]);
 
             // The caption is copied from the item text, for example "28vpp", which keeps it in the
             // same format as the Stv setter.
