@@ -11,7 +11,6 @@
 using System;
 using System.Windows.Forms;
 using DevOpt;
-using AppClient;
 using System.Collections.Generic;
 using WinCtls;
 namespace AppClient
@@ -461,8 +460,7 @@ namespace AppClient
             {
                 if (fm.Name != "FrmMain")
                     continue;
-                FrmMain fmMain = fm as FrmMain;
-                return fmMain;
+                return fm as FrmMain;
             }
             return null;
         }
@@ -609,7 +607,6 @@ namespace AppClient
                 if (comId == 5633)
                     return;
                 FrmMain fmMain = FindMain();
-                int icount = fmMain.Controls.Count;
                 FrmBar fm = fmMain.Controls["FrmBar"] as FrmBar;
                 // If the bar is gone, the reply is ignored and _isRead stays true.
                 if (fm == null)

@@ -208,7 +208,7 @@ namespace AppClient
                     DelayLinkCtr _dctr = _ctr as DelayLinkCtr;
                     if (_dctr.Name == mbar.Name) continue;
                     if (_dctr.SltLetter != mbar.SltLetter) continue;                    
-                    int d = (int)(_dctr.DelayValue - v);
+                    int d = _dctr.DelayValue - v;
                     if (d < 0) {
                         _dctr.DelayValue = 0;
                     } else if (d > _dctr.DelayMax) {

@@ -50,17 +50,13 @@ namespace AppClient
             string[] sItem = _Nsi.Split(';');
             foreach (string s in sItem) {
                 string[] _sItem = s.Split(':');
-                ushort iprot = ushort.Parse(_sItem[0]);
-                Nsi.Add(iprot, _sItem[1]);
+                Nsi.Add(ushort.Parse(_sItem[0]), _sItem[1]);
             }
 
             Dictionary<byte, string> _inputs = new Dictionary<byte, string>();
             DataRow[] iDrr = AppCommon.DeviceDt.Select("proid='" + CSysMess.Dm.DevInfo.ProId.ToString() + "'");
             // With no table row for this product the window stays empty.
             if (iDrr.Length == 0) return;
-
-            int oi = int.Parse(iDrr[0]["outnum"].ToString() );
-            int ii = int.Parse(iDrr[0]["innum"].ToString() );
 
             pnl.Controls.Clear();
             int gap = 10;
