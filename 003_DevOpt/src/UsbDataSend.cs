@@ -94,9 +94,9 @@ namespace DevOpt
             }
             catch (IOException)
             {
-                // Mono's SerialPort fails on a port without modem lines (a pseudo-terminal, for
-                // one): such a port is read and written as a plain file, through
-                // two streams, since one FileStream's buffer is not shared safely by two threads.
+                // Mono's SerialPort fails on a port without modem lines, such as a pseudo-terminal:
+                // that port is read and written as a plain file, through two streams, since one
+                // FileStream's buffer is not shared safely by two threads.
                 reader = new FileStream(name, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
                 return new FileStream(name, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
             }
