@@ -8,7 +8,7 @@
  * handle), any other Type a low pass (the L handle). A nonzero Bypass or Enable byte bypasses the
  * filter, as EqualizerList's SetEqBypass and SetHlpBypass store it. FilterCurve writes the
  * magnitude in dB, FilterPhaseCurve the phase in degrees (-180 to 180).
- * Built by 002_WinCtls/WinCtls.csproj into libgdi.so; WinCtls.dll.config maps gdi.dll to it.
+ * Built by WinCtls/WinCtls.csproj into libgdi.so; WinCtls.dll.config maps gdi.dll to it.
  */
 #include <complex.h>
 #include <math.h>
