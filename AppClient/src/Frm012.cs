@@ -10,9 +10,7 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
-using WinCtls;
 using DevOpt;
 
 namespace AppClient

@@ -9,7 +9,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using WinCtls;
 using System.Data;
 using DevOpt;
 

@@ -394,7 +394,6 @@ namespace AppClient
 			base.OnPaint(pe);
 		    // With no caption only the image is painted.
 		    if (string.IsNullOrEmpty(base.Text)) return;
-		    SizeF sizeF = pe.Graphics.MeasureString(base.Text, base.Font);
             using (StringFormat format = new StringFormat()
             {
                 Alignment = (_textAlign & (ContentAlignment.TopLeft | ContentAlignment.MiddleLeft | ContentAlignment.BottomLeft)) != 0 ? StringAlignment.Near
