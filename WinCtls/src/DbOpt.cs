@@ -4,7 +4,6 @@
  * date string into a literal for the target database, and IniDBConnecting prepares a map with one
  * empty connection string per database type.
  */
-using System;
 using System.Collections.Generic;
 
 namespace WinCtls
